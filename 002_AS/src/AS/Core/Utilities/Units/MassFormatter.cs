@@ -1,0 +1,19 @@
+using System;
+
+namespace TALLENEX.Shared.Utility
+{
+  public class MassFormatter : IFormatProvider, ICustomFormatter
+  {
+    public object GetFormat(Type formatType)
+    {
+      if (formatType == typeof (ICustomFormatter))
+        return (object) this;
+      return (object) null;
+    }
+
+    public string Format(string fmt, object arg, IFormatProvider formatProvider)
+    {
+      return ((global::TALLENEX.Shared.Utility.Mass) Convert.ToDouble(arg)).ToString(fmt, (IFormatProvider) null);
+    }
+  }
+}

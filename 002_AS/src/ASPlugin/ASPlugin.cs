@@ -1,0 +1,12 @@
+using Autodesk.AutoCAD.EditorInput;
+using Autodesk.AutoCAD.Runtime;
+
+class ASPlugin
+{
+    [CommandMethod("StrucadPlugin")]
+    public void StrucadPlugin()
+    {
+        Editor ed = (Editor)Acad.get_MdiActiveDocument().get_Editor();
+        ShapeJig.Plugin(ed, 50, 50, 50, -60, 25);
+    }
+}
