@@ -120,7 +120,7 @@ namespace TALLENEX.Shared.Utility {
     }
 
     public static implicit operator NthPower( int power ) {
-      return new NthPower() { mPower = power };
+      return new NthPower() { Power = power };
     }
 
     /// <summary>
@@ -172,9 +172,10 @@ namespace TALLENEX.Shared.Utility {
     /// </summary>
     /// <param name="text">The string representation of the area</param>
     /// <param name="unitsProvider">An instance of <see cref="IUnitsProvider"/></param>
+    /// <param name="power">The power of the parsed value</param>
     /// <returns>An instance of <see cref="NthPower"/></returns>
-    public static NthPower Parse( string text, IUnitsProvider unitsProvider ) {
-      NthPower newArea = new NthPower();
+    public static NthPower Parse( string text, IUnitsProvider unitsProvider, int power = 1 ) {
+      NthPower newArea = new NthPower( power );
 
       double textValue = double.Parse( text );
 
@@ -316,7 +317,7 @@ namespace TALLENEX.Shared.Utility {
     }
 
     public object ToType ( Type conversionType, IFormatProvider provider ) {
-      return Convert.ToBoolean( mValueInMillimetersToPowerN );
+      return Convert.ChangeType( mValueInMillimetersToPowerN, conversionType, provider );
     }
 
     public ushort ToUInt16 ( IFormatProvider provider ) {

@@ -161,9 +161,9 @@ namespace TALLENEX.Shared.Utility {
       switch( format.ToUpper()[ 0 ] ) {
       case 'I'://Inches
         if( chOption == 'I' ) {
-          return TotalFeetCubed.ToString( convertedValueFormat, formatProvider );
-        } else {
           return TotalInchesCubed.ToString( convertedValueFormat, formatProvider );
+        } else {
+          return TotalFeetCubed.ToString( convertedValueFormat, formatProvider );
         }
       case 'M': //Millimeters
         if( chOption == 'M' ) {
@@ -242,7 +242,7 @@ namespace TALLENEX.Shared.Utility {
     }
 
     public object ToType ( Type conversionType, IFormatProvider provider ) {
-      return Convert.ToBoolean( mValueInMillimetersCubed );
+      return Convert.ChangeType( mValueInMillimetersCubed, conversionType, provider );
     }
 
     public ushort ToUInt16 ( IFormatProvider provider ) {

@@ -219,7 +219,7 @@ namespace TALLENEX.Shared.Utility
 
     public object ToType(Type conversionType, IFormatProvider provider)
     {
-      return Convert.ToBoolean(this.mValueInMillimetersSquared);
+      return Convert.ChangeType(this.mValueInMillimetersSquared, conversionType, provider);
     }
 
     public ushort ToUInt16(IFormatProvider provider)

@@ -513,7 +513,7 @@ namespace TALLENEX.Shared.Utility
 
     public object ToType(Type conversionType, IFormatProvider provider)
     {
-      return Convert.ToBoolean(this.mValueInMillimeters);
+      return Convert.ChangeType(this.mValueInMillimeters, conversionType, provider);
     }
 
     public ushort ToUInt16(IFormatProvider provider)

@@ -237,7 +237,7 @@ namespace TALLENEX.Shared.Utility
 
     public object ToType(Type conversionType, IFormatProvider provider)
     {
-      return Convert.ToBoolean(this.mValueInKilograms);
+      return Convert.ChangeType(this.mValueInKilograms, conversionType, provider);
     }
 
     public ushort ToUInt16(IFormatProvider provider)
