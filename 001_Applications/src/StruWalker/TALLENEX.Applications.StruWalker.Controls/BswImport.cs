@@ -1,9 +1,7 @@
 using TALLENEX.Applications.Cam;
 using TALLENEX.Shared;
 using TALLENEX.Shared.Geometry;
-using TALLENEX.Shared.Geometry.Extents;
 using TALLENEX.Shared.Geometry.SolidModel;
-using TALLENEX.Shared.Geometry.SolidModel.ExecutionImplementations.Derivations;
 using TALLENEX.Shared.Graphics3D;
 using TALLENEX.Shared.Graphics3D.Render;
 using TALLENEX.Shared.ModelObjects;
@@ -19,8 +17,6 @@ using TALLENEX.Applications.StruCam;
 using TALLENEX.Applications.StruWalker.Controls.StruCamConnection;
 using TALLENEX.Shared.Controls.Dialogs;
 using TALLENEX.Shared.Controls.Messaging;
-using TALLENEX.Shared.Geometry.QueryImplementations.Bend;
-using TALLENEX.Shared.Geometry.SolidModel.ModificationImplementations.Deformation;
 using TALLENEX.Shared.ModelObjects.AttributeImplementations.Tree;
 using TALLENEX.Shared.ModelObjects.Enumeration;
 using TALLENEX.Shared.Presentation;

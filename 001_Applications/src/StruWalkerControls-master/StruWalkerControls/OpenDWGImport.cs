@@ -6,7 +6,6 @@ using Bentley.GeometryNET;
 
 using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Geometry.SolidModel;
-using TALLENEX.Shared.Geometry.Constraints;
 using TALLENEX.Shared.Graphics3D;
 
 using Teigha.Core;
