@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Linq;
-using Infragistics.Win.UltraWinGrid;
 
 using TALLENEX.Applications.StruWalker.Controls.Importers.ACIS;
 using TALLENEX.Shared.Geometry;

@@ -11,14 +11,14 @@ using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Geometry.SolidModel;
 using TALLENEX.Shared.Graphics3D;
 
-using DrawingFile = TALLENEX.Shared.StruCad.DrawingFile;
+using DrawingFile = TALLENEX.Shared.ModelObjects.Utility.DrawingFile;
 using CamFile = TALLENEX.Shared.StruCad.CamFile;
 using StruCadSystemStrings = TALLENEX.Shared.StruCad.StruCadSystemStrings;
 using System.Globalization;
 using TALLENEX.Shared.Utility;
 using GraitecModelExchange;
 using TALLENEX.Shared.Controls.Dialogs;
-using ImportResult = TALLENEX.Applications.StruWalker.Controls.StruWalkerModel.StruWalkerDocument.ImportResult;
+using ImportResult = TALLENEX.Applications.StruWalker.Controls.ImportResult;
 using TALLENEX.Shared.ModelObjects;
 
 

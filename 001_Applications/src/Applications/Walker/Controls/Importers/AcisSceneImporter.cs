@@ -4,13 +4,10 @@ using System;
 using System.Linq;
 using System.ComponentModel;
 
-using HtmlAgilityPack;
-
 using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Geometry.SolidModel;
 using TALLENEX.Applications.StruWalker.Controls.Importers.ACIS;
 
-using Loader;
 #endregion namespaces
 
 namespace TALLENEX.Applications.StruWalker.Controls.Importers

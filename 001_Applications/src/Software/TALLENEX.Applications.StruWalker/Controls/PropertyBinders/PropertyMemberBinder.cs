@@ -1,4 +1,3 @@
-using TALLENEX.Applications.StruWalker.Controls.PropertyBinders;
 using System.Dynamic;
 
 namespace TALLENEX.Applications.StruWalker.Controls
