@@ -7,7 +7,6 @@ using System.Xml.Linq;
 using TALLENEX.Applications.StruWalker.Controls.Importers;
 using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Geometry.SolidModel;
-using TALLENEX.Shared.Geometry.SolidModel.Construct;
 using TALLENEX.Shared.Utility;
 using GraitecModelExchange;
 using LorviVia.BIMReview.Interop;
