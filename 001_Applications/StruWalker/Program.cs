@@ -148,7 +148,7 @@ namespace TALLENEX.Applications.StruWalker
         }
 
         /// <summary>
-        /// Prints each model (name, source, counts), each entity (body type, solid, colour, attributes) and each assembly.
+        /// Prints each model (name, source, counts), each entity (body type, solid, colour, attributes), each assembly, grid line and clash.
         /// </summary>
         /// <param name="document">the document</param>
         /// <param name="output">where to print</param>
@@ -175,6 +175,16 @@ namespace TALLENEX.Applications.StruWalker
                 {
                     output.WriteLine("  Assembly {0}: entities {1}", i + 1, string.Join(", ", model.Assemblies[i].Entities.Select(x => model.Entities.IndexOf(x) + 1)));
                     PrintAttributes(model.Assemblies[i].Attributes, output);
+                }
+
+                foreach (GridLine line in model.Grid.Lines)
+                {
+                    output.WriteLine("  Grid line {0}: {1} to {2}", line.Name, line.Start, line.End);
+                }
+
+                for (int i = 0; i < model.Clashes.Count; i++)
+                {
+                    output.WriteLine("  Clash {0}: {1} at {2}", i + 1, model.Clashes[i].Type, model.Clashes[i].Location);
                 }
             }
         }
