@@ -135,6 +135,11 @@ namespace TALLENEX.Applications.StruWalker
                     importer = bofImporter;
                     start = () => bofImporter.AsynchronousReadBofFile(path);
                     break;
+                case ".wrl":
+                    VrmlImport vrmlImporter = new VrmlImport(importToExistingDocument);
+                    importer = vrmlImporter;
+                    start = () => vrmlImporter.AsynchronousReadVrmlFile(path, FindVrmlReport(path), VrmlScale);
+                    break;
                 default:
                     return null;
             }
@@ -145,6 +150,24 @@ namespace TALLENEX.Applications.StruWalker
             importer.BackgroundWorker.RunWorkerCompleted += onCompleted;
             start();
             return importer;
+        }
+
+        /// <summary>
+        /// The scale from the units of a VRML export (RAZOR writes inches, as its bolt and weld sizes show) to the model's millimetres.
+        /// </summary>
+        private const double VrmlScale = 25.4;
+
+        /// <summary>
+        /// Finds the HTML report beside a VRML export: the .htm or .html of the same name, or of the name without the
+        /// exporter's "_ctv" ending, which is the model's name.
+        /// </summary>
+        /// <param name="vrmlPath">the .wrl file</param>
+        /// <returns>the report, or null when there is none</returns>
+        private static string FindVrmlReport(string vrmlPath)
+        {
+            string name = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(vrmlPath)), Path.GetFileNameWithoutExtension(vrmlPath));
+            string[] names = name.EndsWith("_ctv") ? new[] { name, name.Remove(name.Length - 4) } : new[] { name };
+            return names.SelectMany(x => new[] { x + ".htm", x + ".html" }).FirstOrDefault(File.Exists);
         }
 
         /// <summary>
@@ -161,7 +184,7 @@ namespace TALLENEX.Applications.StruWalker
                 {
                     Entity entity = model.Entities[i];
                     Body.BodyType bodyType;
-                    if (!entity.Body.GetAttribute("BodyType", out bodyType))
+                    if (!entity.Body.GetAttribute("BodyType", out bodyType) && !entity.GetAttribute("BodyType", out bodyType))
                     {
                         bodyType = Body.BodyType.Unknown;
                     }

@@ -269,6 +269,21 @@ namespace TALLENEX.Applications.StruWalker.Controls
         }
 
         /// <summary>
+        /// Starts a batch of changes to the model. The model raises no change notices and no view redraws it here,
+        /// so nothing waits for the end of the batch.
+        /// </summary>
+        public void BeginModelUpdate()
+        {
+        }
+
+        /// <summary>
+        /// Ends a batch of changes started by <see cref="BeginModelUpdate"/>.
+        /// </summary>
+        public void EndModelUpdate()
+        {
+        }
+
+        /// <summary>
         /// Adds a section profile, replacing the one of the same name.
         /// </summary>
         /// <param name="profile">the profile</param>

@@ -85,6 +85,8 @@ namespace TALLENEX.Applications.StruWalker.Controls
         {
             get
             {
+                if (IsEmptyArray)
+                    return new List<int>();
                 return (List<int>)mValue;
             }
         }
@@ -97,6 +99,8 @@ namespace TALLENEX.Applications.StruWalker.Controls
                     return (List<float>)mValue;
                 else if (mValue is List<int>)
                     return ((List<int>)mValue).Select(x => (float)x).ToList();
+                else if (IsEmptyArray)
+                    return new List<float>();
                 else
                     throw new InvalidCastException();
             }
@@ -110,6 +114,8 @@ namespace TALLENEX.Applications.StruWalker.Controls
                     return ((List<float>)mValue).Select(x => (double)x).ToList();
                 else if (mValue is List<int>)
                     return ((List<int>)mValue).Select(x => (double)x).ToList();
+                else if (IsEmptyArray)
+                    return new List<double>();
                 else
                     throw new InvalidCastException();
             }
@@ -196,6 +202,8 @@ namespace TALLENEX.Applications.StruWalker.Controls
         {
             get
             {
+                if (IsEmptyArray)
+                    return new List<string>();
                 return (List<string>)mValue;
             }
         }
@@ -254,6 +262,17 @@ namespace TALLENEX.Applications.StruWalker.Controls
             {
                 Vector3 tmp = this.Vector3Value;
                 return Color.FromArgb((byte)(tmp.X * 255), (byte)(tmp.Y * 255), (byte)(tmp.Z * 255));
+            }
+        }
+
+        /// <summary>
+        /// Whether the value is an empty array ‘[ ]’, which the parser reads as an empty node list whatever the field's type.
+        /// </summary>
+        private bool IsEmptyArray
+        {
+            get
+            {
+                return mValue is List<VrmlNode> && ((List<VrmlNode>)mValue).Count == 0;
             }
         }
 

@@ -78,7 +78,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
             try
             {
                 ParseHeader();
-                while (!mStream.EndOfStream)
+                while (mCurrentLine.Length > 0 && mCurrentLine[0] != '#')
                 {
                     ParseStatement();
                 }

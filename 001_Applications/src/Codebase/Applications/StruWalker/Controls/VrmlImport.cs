@@ -10,13 +10,12 @@ using System.Globalization;
 using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Geometry.SolidModel;
 using TALLENEX.Shared.ModelObjects;
-using TALLENEX.Shared.ModelObjects.PieceImplementations;
 using TALLENEX.Shared.Utility;
 using TALLENEX.Shared.Graphics3D;
 using TALLENEX.Shared.Controls;
 using TALLENEX.Shared.StruCad;
 using System.Web;
-using TALLENEX.Shared.HtmlAgilityPack;
+using HtmlAgilityPack;
 using System.Data;
 using System.IO.Compression;
 using System.Text.RegularExpressions;
@@ -313,7 +312,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                 DataTable table = new DataTable("Table " + tableIndex);
 
                 
-                HtmlNodeCollection headerRow = tableNode.SelectNodes("tr[1]/td");
+                HtmlNodeCollection headerRow = tableNode.SelectNodes("(tr|tbody/tr)[1]/td");
                 int headerIndex = 0;
                 foreach (HtmlNode headerNode in headerRow)
                 {
@@ -382,7 +381,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                 }
 
                 // Parse each row
-                HtmlNodeCollection rowNodes = tableNode.SelectNodes("tr[position()>1]");
+                HtmlNodeCollection rowNodes = tableNode.SelectNodes("(tr|tbody/tr)[position()>1]");
                 foreach (HtmlNode rowNode in rowNodes)
                 {
                     DataRow dataRow = table.NewRow();
@@ -1600,9 +1599,9 @@ namespace TALLENEX.Applications.StruWalker.Controls
             Dictionary<Entity, Drill.Hole> holes = new Dictionary<Entity, Drill.Hole>();
             foreach (Entity holeEntity in holeEntities)
             {
-                if (holeEntity.Body.SourceSolid is CompressedBrepSolid)
+                if (holeEntity.Body.SourceSolid is CompressedBrepSolid || holeEntity.Body.SourceSolid is BrepSolid)
                 {
-                    CompressedBrepSolid compressedBrepSolid = holeEntity.Body.SourceSolid as CompressedBrepSolid;
+                    CompressedBrepSolid compressedBrepSolid = holeEntity.Body.SourceSolid as CompressedBrepSolid ?? new CompressedBrepSolid((BrepSolid)holeEntity.Body.SourceSolid);
                     BrepSolid brepSolid = compressedBrepSolid.ExtractBrepSolid(3);
                     
                     if(brepSolid.FaceList.Count() == 1 && brepSolid.FaceList.First().Surface is Plane)
@@ -1734,10 +1733,10 @@ namespace TALLENEX.Applications.StruWalker.Controls
 
                     foreach (Line line in dict.Keys)
                     {
-                        List<Entity> holeEntities = dict[line];
+                        List<Entity> lineHoleEntities = dict[line];
 
                         List<KeyValuePair<Entity, double>> sortedValues = new List<KeyValuePair<Entity, double>>();
-                        foreach (Entity holeEntity in holeEntities)
+                        foreach (Entity holeEntity in lineHoleEntities)
                         {
                             Drill.Hole hole = holes[holeEntity];
                             double p = ((Curve)line).NearParameter(hole.Centre);
