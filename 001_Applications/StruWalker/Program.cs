@@ -135,6 +135,12 @@ namespace TALLENEX.Applications.StruWalker
                     importer = bofImporter;
                     start = () => bofImporter.AsynchronousReadBofFile(path);
                     break;
+                case ".dwg":
+                case ".dxf":
+                    OpenDWGImport dwgImporter = new OpenDWGImport(importToExistingDocument);
+                    importer = dwgImporter;
+                    start = () => dwgImporter.AsynchronousReadRealDWGFile(path);
+                    break;
                 default:
                     return null;
             }
@@ -200,7 +206,8 @@ namespace TALLENEX.Applications.StruWalker
 
             if (faceted != null)
             {
-                return string.Format("faceted, {0} vertices, {1} faces", faceted.Vertices.Count, faceted.Faces.Count);
+                return string.Format("faceted, {0} vertices, {1} faces", faceted.Vertices.Count, faceted.Faces.Count)
+                       + (faceted.EdgeSections.Count == 0 ? string.Empty : ", edge sections of " + string.Join(", ", faceted.EdgeSections.Select(x => x.Count)) + " vertices");
             }
 
             return solid == null ? "no solid" : solid.GetType().Name;

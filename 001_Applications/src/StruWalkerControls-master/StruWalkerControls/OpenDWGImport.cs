@@ -1,8 +1,5 @@
 using System;
 using System.IO;
-using Infragistics.Win.UltraWinProgressBar;
-
-using Bentley.GeometryNET;
 
 using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Geometry.SolidModel;
@@ -285,6 +282,12 @@ namespace TALLENEX.Applications.StruWalker.Controls
                     OdGeDoubleArray bulges = new OdGeDoubleArray();
 
                     hatch.getLoopAt(loopIndex, points, bulges);
+                    foreach (OdGePoint2d point in points.Concat(points.Take(1)))
+                    {
+                        vertices.Add(new TALLENEX.Shared.Geometry.Vector3(point.x, point.y, 0));
+                        edgeSection.Add(index++);
+                    }
+
                     faceSections.Add(edgeSection);
                 }
                 else
@@ -465,6 +468,12 @@ namespace TALLENEX.Applications.StruWalker.Controls
             if (res11 == OdResult.eOk)
             {
                 textTransform = ConvertOdGeMatrix(odGeMatrix);
+            }
+            else
+            {
+                OdGePoint3d position = text.position();
+                textTransform.Matrix3 = TALLENEX.Shared.Geometry.Matrix3.ZRotation(text.rotation());
+                textTransform.Translation = new TALLENEX.Shared.Geometry.Vector3(position.x, position.y, position.z);
             }
 
             var transform = parentTransform * textTransform;
