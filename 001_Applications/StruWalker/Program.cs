@@ -135,6 +135,12 @@ namespace TALLENEX.Applications.StruWalker
                     importer = bofImporter;
                     start = () => bofImporter.AsynchronousReadBofFile(path);
                     break;
+                case ".gtc":
+                case ".gtcx":
+                    GraitecImport graitecImporter = new GraitecImport(importToExistingDocument);
+                    importer = graitecImporter;
+                    start = () => graitecImporter.AsynchronousReadGtcFile(path);
+                    break;
                 default:
                     return null;
             }

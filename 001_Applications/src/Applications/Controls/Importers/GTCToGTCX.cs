@@ -8,6 +8,8 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
 {
     public class GTCToGTCX
     {
+        private const string DocumentRelationshipType = "http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument";
+
         public GTCToGTCX()
         {}
 
@@ -121,7 +123,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
             Package package = Package.Open(packagePath, FileMode.Open, FileAccess.Read);
             using (package)
             {
-                PackagePart documentPart = package.GetParts().FirstOrDefault();
+                PackagePart documentPart = GetDocumentPart(package);
                 strGTCFileName = Path.Combine(strTempFolder, Path.GetFileName(documentPart.Uri.ToString()));
             }
         }
@@ -144,7 +146,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
             Package package = Package.Open(packagePath, FileMode.Open, FileAccess.Read);
             using (package)
             {
-                PackagePart documentPart = package.GetParts().FirstOrDefault();
+                PackagePart documentPart = GetDocumentPart(package);
                 // save gta file
                 foreach (var documentRelationship in documentPart.GetRelationships())
                 {
@@ -186,7 +188,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
             Package package = Package.Open(packagePath, FileMode.Open, FileAccess.Read);
             using (package)
             {
-                PackagePart documentPart = package.GetParts().FirstOrDefault();
+                PackagePart documentPart = GetDocumentPart(package);
                 // save relationship files; folder name are Relationship ID
                 foreach (var documentRelationship in documentPart.GetRelationships())
                 {
@@ -215,6 +217,17 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
             {
                 File.Delete(path);
             }
+        }
+
+        /// <summary>
+        /// Gets the document part: the target of the package's document relationship.
+        /// </summary>
+        /// <param name="package">the package</param>
+        /// <returns>the document part</returns>
+        private static PackagePart GetDocumentPart(Package package)
+        {
+            PackageRelationship relationship = package.GetRelationshipsByType(DocumentRelationshipType).First();
+            return package.GetPart(PackUriHelper.ResolvePartUri(relationship.SourceUri, relationship.TargetUri));
         }
 
         private string GetFileExtentionName(string path)
@@ -274,7 +287,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
             Package package = Package.Open(source, FileMode.Open);
             using (package)
             {
-                PackagePart p = package.GetParts().FirstOrDefault();
+                PackagePart p = GetDocumentPart(package);
                 string[] arr = p.Uri.ToString().Split(new char[] { '/' });
                 string path = Path.Combine(baseFolder, arr[arr.Length - 1]);
                 try
@@ -296,7 +309,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
         {
             if (!folder.Contains(Path.Combine(
                             Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-                            "BrivoRix Ltd\\BIMReview\\")))
+                            "BrivoRix Ltd", "BIMReview")))
                 return false;
             string[] dirs = Directory.GetDirectories(folder);
             string[] files = Directory.GetFiles(folder);

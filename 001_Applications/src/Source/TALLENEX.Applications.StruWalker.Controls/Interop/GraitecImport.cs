@@ -9,8 +9,6 @@ using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Geometry.SolidModel;
 using TALLENEX.Shared.Utility;
 using GraitecModelExchange;
-using LorviVia.BIMReview.Interop;
-using StruCam.ProductionReports;
 using TALLENEX.Applications.StruWalker.Controls;
 
 namespace TALLENEX.Applications.StruWalker.Controls
@@ -88,12 +86,12 @@ namespace TALLENEX.Applications.StruWalker.Controls
             LoadedModels = new Dictionary<string, ACISModelImporter>();
             DiamondWeldModel = CreateDiamondBrep();
             
-            if (!Directory.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"BrivoRix Ltd\BIMReview\Graitec\")))
+            if (!Directory.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "BrivoRix Ltd", "BIMReview", "Graitec" + Path.DirectorySeparatorChar)))
             {
-                Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"BrivoRix Ltd\BIMReview\Graitec\"));
+                Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "BrivoRix Ltd", "BIMReview", "Graitec" + Path.DirectorySeparatorChar));
             }
 
-            string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"BrivoRix Ltd\BIMReview\Graitec\");
+            string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "BrivoRix Ltd", "BIMReview", "Graitec" + Path.DirectorySeparatorChar);
 
             GTCToGTCX loadXmlFile = new GTCToGTCX();
             string xmlfilename;
@@ -418,7 +416,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                 {
                     transform = Matrix4.Identity;
                 }
-                string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"BrivoRix Ltd\BIMReview\Graitec\");
+                string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "BrivoRix Ltd", "BIMReview", "Graitec" + Path.DirectorySeparatorChar);
                 ACISModelImporter acisimporter = new ACISModelImporter();
                 GTCToGTCX extractor = new GTCToGTCX();
                 if (filenames.Length != 0)
@@ -495,7 +493,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                 {
                     transform = Matrix4.Identity;
                 }
-                string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"BrivoRix Ltd\BIMReview\Graitec\");
+                string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "BrivoRix Ltd", "BIMReview", "Graitec" + Path.DirectorySeparatorChar);
                 if (filenames.Length != 0)
                 {
                     foreach (string s in filenames)
@@ -689,7 +687,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                 {
                     transform = Matrix4.Identity;
                 }
-                string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"BrivoRix Ltd\BIMReview\Graitec\");
+                string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "BrivoRix Ltd", "BIMReview", "Graitec" + Path.DirectorySeparatorChar);
                 ACISModelImporter acisimporter = new ACISModelImporter();
                 GTCToGTCX extractor = new GTCToGTCX();
                 Color colour = Color.White;
@@ -844,7 +842,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                     IGREXExternalReferenceLink reflink = graitecRebarElement as IGREXExternalReferenceLink;
                     reflink.GetLinkedExternalReferences(ref filenames);
                 }
-                string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"BrivoRix Ltd\BIMReview\Graitec\");
+                string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "BrivoRix Ltd", "BIMReview", "Graitec" + Path.DirectorySeparatorChar);
                 ACISModelImporter acisimporter = new ACISModelImporter();
                 GTCToGTCX extractor = new GTCToGTCX();
                 if (filenames.Length != 0)
@@ -882,7 +880,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                     else
                     {
                         Face face;
-                        Construct.MakeCircleFace(Convert.ToDouble(graitecRebarElement.Diameter) / 2, out face);
+                        Construct.MakeCircleFace(Convert.ToDouble(graitecRebarElement.Diameter) * 1000 / 2, out face);
                         List<Coedge> Sweep_Path = new List<Coedge>();
                         for (int i = 0; i < (graitecRebarElement.NbOfDefinitionPoints - 1); i++)
                         {
@@ -976,7 +974,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                     transform = CreateTransformMatrix(bolt.CoordinateSystem);
                     transform.Translation = Matrix4.ScaleMatrix(1000) * transform.Translation;
                 }
-                string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"BrivoRix Ltd\BIMReview\Graitec\");
+                string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "BrivoRix Ltd", "BIMReview", "Graitec" + Path.DirectorySeparatorChar);
                 if (filenames.Length != 0)
                 {
                     BrepSolid brepModel = null;
@@ -1194,7 +1192,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                 {
                     ((IGREXExternalReferenceLink)graitecPrep).GetLinkedExternalReferences(ref filenames);
                 }
-                string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"BrivoRix Ltd\BIMReview\Graitec\");
+                string outputdir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "BrivoRix Ltd", "BIMReview", "Graitec" + Path.DirectorySeparatorChar);
                 if (filenames.Length != 0)
                 {
                     ACISModelImporter acisimporter = new ACISModelImporter();
@@ -1219,9 +1217,9 @@ namespace TALLENEX.Applications.StruWalker.Controls
                             Body body = new Body(model, brepModel);
                             Entity entity = new Entity(model, body, transform);
                             entity.SetAttribute(IdentifierAttributeKey, graitecPrep.ID);
-                            entity.SetAttribute(WidthAttributeKey, (Length)(graitecPrep.Width));
-                            entity.SetAttribute(HeightAttributeKey, (Length)(graitecPrep.Height));
-                            entity.SetAttribute(RadiusAttributeKey, (Length)(graitecPrep.Radius));
+                            entity.SetAttribute(WidthAttributeKey, (Length)(graitecPrep.Width * 1000));
+                            entity.SetAttribute(HeightAttributeKey, (Length)(graitecPrep.Height * 1000));
+                            entity.SetAttribute(RadiusAttributeKey, (Length)(graitecPrep.Radius * 1000));
                             entity.SetAttribute(WeldTypeAttributeKey, graitecPrep.Type.ToString());
                             model.AddEntity(entity);
                         }
@@ -1240,7 +1238,13 @@ namespace TALLENEX.Applications.StruWalker.Controls
             {
                 Vector3 start = ConvertGrexGeomToVector3(grid.get_GridLineX(i).Start) * 1000;
                 Vector3 end = ConvertGrexGeomToVector3(grid.get_GridLineX(i).End) * 1000;
-                model.Grid.AddGridLine("Graitec Grid", start, end);
+                model.Grid.AddGridLine(grid.get_GridLineX(i).Name, start, end);
+            }
+            for (int i = 0; i < grid.NbOfYGridLines; i++)
+            {
+                Vector3 start = ConvertGrexGeomToVector3(grid.get_GridLineY(i).Start) * 1000;
+                Vector3 end = ConvertGrexGeomToVector3(grid.get_GridLineY(i).End) * 1000;
+                model.Grid.AddGridLine(grid.get_GridLineY(i).Name, start, end);
             }
         }
 
@@ -1256,7 +1260,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
 
         private Vertex ConvertGrexGeomToVertex(GREXGeometryPoint point)
         {
-            return new Vertex(ConvertGrexGeomToVector3(point));
+            return new Vertex(ConvertGrexGeomToVector3(point) * 1000);
         }
     }
 

@@ -1,0 +1,44 @@
+// Stands in for GREX's IGREXSurface (GraitecModelExchange, Graitec's COM library): only the members GraitecImport calls.
+namespace GraitecModelExchange
+{
+    /// <summary>
+    /// A surface part: plate, folded plate, slab or wall.
+    /// </summary>
+    public interface IGREXSurface
+    {
+        /// <summary>
+        /// Gets the identifier.
+        /// </summary>
+        int ID { get; }
+
+        /// <summary>
+        /// Gets the number.
+        /// </summary>
+        int Number { get; }
+
+        /// <summary>
+        /// Gets the name.
+        /// </summary>
+        string Name { get; }
+
+        /// <summary>
+        /// Gets the role.
+        /// </summary>
+        string Role { get; }
+
+        /// <summary>
+        /// Gets the mark.
+        /// </summary>
+        string Mark { get; }
+
+        /// <summary>
+        /// Gets the material.
+        /// </summary>
+        GREXMaterial Material { get; }
+
+        /// <summary>
+        /// Gets the phase.
+        /// </summary>
+        string Phase { get; }
+    }
+}
