@@ -146,6 +146,12 @@ namespace TALLENEX.Applications.StruWalker
                     importer = dwgImporter;
                     start = () => dwgImporter.AsynchronousReadRealDWGFile(path);
                     break;
+                case ".gtc":
+                case ".gtcx":
+                    GraitecImport graitecImporter = new GraitecImport(importToExistingDocument);
+                    importer = graitecImporter;
+                    start = () => graitecImporter.AsynchronousReadGtcFile(path);
+                    break;
                 default:
                     return null;
             }
