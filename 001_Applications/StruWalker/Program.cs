@@ -7,6 +7,7 @@ using System.Linq;
 using System.Threading;
 using TALLENEX.Applications.StruWalker.Controls;
 using TALLENEX.Applications.StruWalker.Controls.Importers;
+using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Geometry.SolidModel;
 
 namespace TALLENEX.Applications.StruWalker
@@ -135,6 +136,11 @@ namespace TALLENEX.Applications.StruWalker
                     importer = bofImporter;
                     start = () => bofImporter.AsynchronousReadBofFile(path);
                     break;
+                case ".imodel":
+                    IModelImport iModelImporter = new IModelImport(importToExistingDocument);
+                    importer = iModelImporter;
+                    start = () => iModelImporter.AsynchronousReadIModel(path);
+                    break;
                 default:
                     return null;
             }
@@ -166,8 +172,8 @@ namespace TALLENEX.Applications.StruWalker
                         bodyType = Body.BodyType.Unknown;
                     }
 
-                    output.WriteLine("  Entity {0}: {1}, {2}, colour {3},{4},{5}", i + 1, bodyType, Describe(entity.Body.SourceSolid),
-                                     entity.DisplayColor.R, entity.DisplayColor.G, entity.DisplayColor.B);
+                    output.WriteLine("  Entity {0}: {1}, {2}, colour {3},{4},{5}{6}", i + 1, bodyType, Describe(entity.Body.SourceSolid),
+                                     entity.DisplayColor.R, entity.DisplayColor.G, entity.DisplayColor.B, Extent(entity));
                     PrintAttributes(entity.Body.Attributes.Concat(entity.Attributes), output);
                 }
 
@@ -204,6 +210,26 @@ namespace TALLENEX.Applications.StruWalker
             }
 
             return solid == null ? "no solid" : solid.GetType().Name;
+        }
+
+        /// <summary>
+        /// Gets the box around an entity's placed solid as ", from (x, y, z) to (x, y, z)", or nothing when it has no points.
+        /// </summary>
+        private static string Extent(Entity entity)
+        {
+            BrepSolid brep = entity.Body.SourceSolid as BrepSolid;
+            FacetedSolid faceted = entity.Body.SourceSolid as FacetedSolid;
+            IEnumerable<Vector3> vertices = brep != null ? brep.VertexList.Select(x => x.Position) : faceted != null ? faceted.Vertices : Enumerable.Empty<Vector3>();
+            List<Vector3> points = vertices.Select(x => entity.EntityTransform * x).ToList();
+            if (points.Count == 0)
+            {
+                return "";
+            }
+
+            Vector3 min = new Vector3(points.Min(p => p.X), points.Min(p => p.Y), points.Min(p => p.Z));
+            Vector3 max = new Vector3(points.Max(p => p.X), points.Max(p => p.Y), points.Max(p => p.Z));
+            return string.Format(CultureInfo.InvariantCulture, ", from ({0:0.###}, {1:0.###}, {2:0.###}) to ({3:0.###}, {4:0.###}, {5:0.###})",
+                                 min.X, min.Y, min.Z, max.X, max.Y, max.Z);
         }
 
         private static void PrintAttributes(IEnumerable<KeyValuePair<AttributeDefinition, object>> attributes, TextWriter output)

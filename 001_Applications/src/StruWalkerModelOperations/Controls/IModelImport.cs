@@ -1006,7 +1006,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
             double z = topRight.Z - bottomLeft.Z;
 
             Face face;
-            Vector3 centreXYPlane = (iModelPointToVector(topRight) - iModelPointToVector(bottomLeft)) * 0.5;
+            Vector3 centreXYPlane = (iModelPointToVector(topRight) + iModelPointToVector(bottomLeft)) * 0.5;
             centreXYPlane.Z = 0;
 
             if (capped)
@@ -1129,8 +1129,8 @@ namespace TALLENEX.Applications.StruWalker.Controls
         {
             List<Vector3> controlPoints = new List<Vector3>();
             {
-                IEnumerable<Bentley.GeometryNET.DPoint3d> points = iModelGeometry.ControlPoints(); // these are global
-                foreach (Bentley.GeometryNET.DPoint3d point in points) // convert
+                IEnumerable<Bentley.GeometryNET.DPoint3d> iModelPoints = iModelGeometry.ControlPoints(); // these are global
+                foreach (Bentley.GeometryNET.DPoint3d point in iModelPoints) // convert
                     controlPoints.Add(iModelPointToVector(point));
             }
 
@@ -1616,24 +1616,26 @@ namespace TALLENEX.Applications.StruWalker.Controls
                 {
                     Vector3 point = iModelPointToVector(iModelLineString.Points().ElementAt(i));
                     double len = point.DistanceToPoint(prevPoint);
-                    lineLength.Add(len);
                     length += len;
+                    lineLength.Add(length);
+                    prevPoint = point;
                 }
 
                 double scaledT = length * t;
 
                 for (int i = 0; i < lineLength.Count - 1; ++i)
                 {
-                    if (t <= lineLength[i + 1])
+                    if (scaledT <= lineLength[i + 1])
                     {
                         Vector3 point = iModelPointToVector(iModelLineString.Points().ElementAt(i));
                         Vector3 point2 = iModelPointToVector(iModelLineString.Points().ElementAt(i + 1));
-                        Vector3 pointDir = (point2 - point).GetNormalizedCopy();
+                        Vector3 pointDir = point2 - point;
 
                         double segmentLength = lineLength[i + 1] - lineLength[i];
                         double subt = (scaledT - lineLength[i]) / segmentLength;
 
                         position = point + pointDir * subt;
+                        break;
                     }
 
                 }
@@ -1665,7 +1667,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
             Vector3 a = iModelPointToVector(startPoint);
             Vector3 b = iModelPointToVector(endPoint);
 
-            Vector3 ba = (b - a).GetNormalizedCopy();
+            Vector3 ba = b - a;
 
             return a + ba * t;
         }
