@@ -7,6 +7,7 @@ using System.Linq;
 using System.Threading;
 using TALLENEX.Applications.StruWalker.Controls;
 using TALLENEX.Applications.StruWalker.Controls.Importers;
+using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Geometry.SolidModel;
 
 namespace TALLENEX.Applications.StruWalker
@@ -135,6 +136,11 @@ namespace TALLENEX.Applications.StruWalker
                     importer = bofImporter;
                     start = () => bofImporter.AsynchronousReadBofFile(path);
                     break;
+                case ".bswx":
+                    BswxImport bswxImporter = new BswxImport(importToExistingDocument);
+                    importer = bswxImporter;
+                    start = () => bswxImporter.AsynchronousReadBswxFile(path);
+                    break;
                 default:
                     return null;
             }
@@ -148,7 +154,7 @@ namespace TALLENEX.Applications.StruWalker
         }
 
         /// <summary>
-        /// Prints each model (name, source, counts), each entity (body type, solid, colour, attributes), each assembly, grid line and clash.
+        /// Prints each model (name, source, counts), each entity (body type, solid and its size, colour, attributes), each assembly, grid line and clash.
         /// </summary>
         /// <param name="document">the document</param>
         /// <param name="output">where to print</param>
@@ -195,7 +201,10 @@ namespace TALLENEX.Applications.StruWalker
             FacetedSolid faceted = solid as FacetedSolid;
             if (brep != null)
             {
-                return string.Format("B-rep {0}, {1} faces", brep.IsClosed ? "closed" : "open", brep.FaceList.Count());
+                Box box = new Box();
+                brep.VertexList.ToList().ForEach(x => box.Expand(x.Position));
+                return string.Format(CultureInfo.InvariantCulture, "B-rep {0}, {1} faces, size {2:0.###} x {3:0.###} x {4:0.###}", brep.IsClosed ? "closed" : "open",
+                                     brep.FaceList.Count(), box.Size.X, box.Size.Y, box.Size.Z);
             }
 
             if (faceted != null)

@@ -8,7 +8,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
     /// <summary>
     /// What the viewer has open: the models and how they are shown.
     /// </summary>
-    public class StruWalkerDocument
+    public partial class StruWalkerDocument
     {
         private readonly List<StruWalkerModel> mModels = new List<StruWalkerModel>();
 

@@ -2,8 +2,6 @@ using TALLENEX.Applications.StruWalker.Controls;
 using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Graphics3D;
 using TALLENEX.Shared.ModelObjects;
-using TALLENEX.Shared.Utility.Json;
-using StruCom.Import;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
