@@ -158,6 +158,11 @@ namespace TALLENEX.Applications.StruWalker
                     importer = iModelImporter;
                     start = () => iModelImporter.AsynchronousReadIModel(path);
                     break;
+                case ".bswx":
+                    BswxImport bswxImporter = new BswxImport(importToExistingDocument);
+                    importer = bswxImporter;
+                    start = () => bswxImporter.AsynchronousReadBswxFile(path);
+                    break;
                 default:
                     return null;
             }
@@ -189,7 +194,7 @@ namespace TALLENEX.Applications.StruWalker
         }
 
         /// <summary>
-        /// Prints each model (name, source, counts), each entity (body type, solid, colour, attributes), each assembly, grid line and clash.
+        /// Prints each model (name, source, counts), each entity (body type, solid, colour, extent, attributes), each assembly, grid line and clash.
         /// </summary>
         /// <param name="document">the document</param>
         /// <param name="output">where to print</param>
