@@ -5,9 +5,11 @@ using System.IO;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Xml;
 using TALLENEX.Applications.StruWalker.Controls;
 using TALLENEX.Applications.StruWalker.Controls.Importers;
 using TALLENEX.Shared.Geometry.SolidModel;
+using TALLENEX.Shared.Utility;
 
 namespace TALLENEX.Applications.StruWalker
 {
@@ -17,6 +19,12 @@ namespace TALLENEX.Applications.StruWalker
     /// </summary>
     internal static class Program
     {
+        static Program()
+        {
+            // A console start: the importers' error messages go to stderr, not to message boxes.
+            ErrorHandler.Instance.MessageWriter = Console.Error;
+        }
+
         [STAThread]
         private static int Main(string[] args)
         {
@@ -111,7 +119,7 @@ namespace TALLENEX.Applications.StruWalker
         }
 
         /// <summary>
-        /// Chooses the importer for a file by its extension, hooks its worker's events and starts it.
+        /// Chooses the importer for a file by its extension (an XML file by the elements its root holds), hooks its worker's events and starts it.
         /// </summary>
         /// <param name="path">the file</param>
         /// <param name="importToExistingDocument">whether the models go into the document that is open</param>
@@ -135,6 +143,19 @@ namespace TALLENEX.Applications.StruWalker
                     importer = bofImporter;
                     start = () => bofImporter.AsynchronousReadBofFile(path);
                     break;
+                case ".xml":
+                    ISet<string> root = ReadRootElementNames(path);
+                    if (root.IsSupersetOf(new[] { "Version", "Units", "GridSystem" }))
+                    {
+                        MbsXmlImport mbsImporter = new MbsXmlImport(importToExistingDocument);
+                        importer = mbsImporter;
+                        start = () => mbsImporter.AsynchronousReadMbsXmlFile(path);
+                    }
+                    else
+                    {
+                        return null;
+                    }
+                    break;
                 default:
                     return null;
             }
@@ -145,6 +166,40 @@ namespace TALLENEX.Applications.StruWalker
             importer.BackgroundWorker.RunWorkerCompleted += onCompleted;
             start();
             return importer;
+        }
+
+        /// <summary>
+        /// Gets the names of the elements an XML file's root holds; none when the file is not XML.
+        /// </summary>
+        /// <param name="path">the file</param>
+        private static ISet<string> ReadRootElementNames(string path)
+        {
+            HashSet<string> names = new HashSet<string>();
+            try
+            {
+                using (XmlReader reader = XmlReader.Create(path, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }))
+                {
+                    reader.MoveToContent();
+                    reader.Read();
+                    while (!reader.EOF && reader.Depth > 0)
+                    {
+                        if (reader.NodeType == XmlNodeType.Element)
+                        {
+                            names.Add(reader.LocalName);
+                            reader.Skip();
+                        }
+                        else
+                        {
+                            reader.Read();
+                        }
+                    }
+                }
+            }
+            catch (XmlException)
+            {
+            }
+
+            return names;
         }
 
         /// <summary>

@@ -48,6 +48,9 @@ namespace TALLENEX.Applications.StruWalker.Controls
 
         protected override StruWalkerDocument LoadDocument()
         {
+            // The file's numbers have a decimal point whatever the machine's culture.
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
             if (mInput is string)
             {
                 string input = mInput.ToString();
@@ -64,6 +67,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
             {
                 this.ReadMbsXmlMemoryStream(stream);
             }
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             if (mBuildings.Count > 0)
             {
                 mDocument = new StruWalkerDocument();
@@ -76,7 +80,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                 this.mColours.Clear();
                 mBuildings.Clear();
                 mDocument.Units = mUnits;
-                mDocument.UnitsOfMass = UnitsOfMass.Imperial;
+                mDocument.UnitsOfMass = UnitsOfMass.Pounds;
 
                 this.CreateGridLines();
 
@@ -216,6 +220,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
         private bool ReadMbsXmlMemoryStream(MemoryStream stream)
         {
             byte[] membuffer = new byte[stream.Length];
+            stream.Position = 0;
             stream.Read(membuffer, 0, (int)stream.Length);
 
             string xmlText = System.Text.Encoding.UTF8.GetString(membuffer);
@@ -949,7 +954,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                     var pos1 = new Vector3(workingHole.Point1.Value.X, workingHole.Point1.Value.Y, workingHole.Point1.Value.Z);
                     var pos2 = new Vector3(workingHole.Point2.Value.X, workingHole.Point2.Value.Y, workingHole.Point2.Value.Z);
                     var direction = new Vector3(workingHole.DrillVector.X, workingHole.DrillVector.Y, workingHole.DrillVector.Z);
-                    var endPoint = pos1 + direction * thickness.Millimeters;
+                    var endPoint = pos1 + direction * plate.Thickness;
                     Face returnedFace;
                     double? distance;
                     distance = this.FindDistanceToNearestPlane(solid, pos1, direction, out returnedFace);
@@ -980,14 +985,14 @@ namespace TALLENEX.Applications.StruWalker.Controls
                     }
                     else if (workingHole.Type == "Slot")
                     {
-                        var slotVector = (pos1 - pos2).GetNormalizedCopy();
-                        var length1 = (pos2 - pos1).Length();
+                        // Point1 and Point2 are the centres of the slot's ends; the drilled slot runs centre ± SlotVector / 2, across the drill.
+                        var slotVector = pos1 - pos2 - direction * ((pos1 - pos2) % direction / (direction % direction));
                         var newHole = new TALLENEX.Shared.Geometry.SolidModel.Drill.Hole(TALLENEX.Shared.Geometry.SolidModel.Drill.Hole.HoleShape.Round,
-                            pos1, direction, radius);
-                        newHole.SlotVector = slotVector * length1;
+                            pos1 - 0.5 * slotVector, direction, radius);
+                        newHole.SlotVector = slotVector;
                         var newHole2 = new TALLENEX.Shared.Geometry.SolidModel.Drill.Hole(TALLENEX.Shared.Geometry.SolidModel.Drill.Hole.HoleShape.Round,
-                            endPoint, -direction, radius);
-                        newHole2.SlotVector = slotVector * length1;
+                            endPoint - 0.5 * slotVector, -direction, radius);
+                        newHole2.SlotVector = slotVector;
                         if (TALLENEX.Shared.Geometry.SolidModel.Drill.DrillHole(solid, newHole, newHole2, false) == false)
                         {
                             System.Diagnostics.Debug.WriteLine("Failed to drill hole");
@@ -1120,6 +1125,8 @@ namespace TALLENEX.Applications.StruWalker.Controls
                         TALLENEX.Shared.Geometry.Matrix4 transformation2 = TALLENEX.Shared.Geometry.Matrix4.TranslationMatrix(-0.5 * plate.Thickness * direction);
                         brepSolid.Transform(transformation2);
                     }
+                    // Without a profile the plate's own points give the whole solid, once.
+                    break;
                 }
                 else
                 {
@@ -1457,6 +1464,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
             foreach (var fields in plate.FieldGeometry.FieldLocations.Values)
             {
                 int numOfVertices = fields.NumberOfPoints;
+                int first = points.Count;
                 // Dupicate the points and apply a thickness;
                 foreach (KeyValuePair<Int16, Point> value in fields.Points)
                 {
@@ -1486,26 +1494,26 @@ namespace TALLENEX.Applications.StruWalker.Controls
 
                     if (i == (numOfVertices - 1))
                     {
-                        idxs.Add(i);
-                        idxs.Add(i + numOfVertices);
+                        idxs.Add(first + i);
+                        idxs.Add(first + i + numOfVertices);
                         // Vextices 3 and 2;
-                        idxs.Add(i + 1);
+                        idxs.Add(first + i + 1);
                         // Vertice 0.
-                        idxs.Add((i - i));
+                        idxs.Add(first + (i - i));
                     }
                     else
                     {// Vertice 3
-                        idxs.Add(i);
-                        idxs.Add(i + numOfVertices);
-                        idxs.Add(i + numOfVertices + 1);
-                        idxs.Add(i + 1);
+                        idxs.Add(first + i);
+                        idxs.Add(first + i + numOfVertices);
+                        idxs.Add(first + i + numOfVertices + 1);
+                        idxs.Add(first + i + 1);
                     }
                     faces.Add(idxs);
 
                     // Top and Bottom Faces.
-                    faceIndices.Add(i);
+                    faceIndices.Add(first + i);
 
-                    faceIndices2.Add(i + numOfVertices);
+                    faceIndices2.Add(first + i + numOfVertices);
                 }
                 // Add the faces
                 faces.Add(faceIndices);
