@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
@@ -6,13 +7,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using TALLENEX.Applications.StruWalker.Controls;
+using TALLENEX.Applications.StruWalker.Controls.Cell_Beam;
+using TALLENEX.Applications.StruWalker.Controls.Welding;
 using TALLENEX.Applications.StruWalker.Controls.Importers;
 using TALLENEX.Shared.Geometry.SolidModel;
 
 namespace TALLENEX.Applications.StruWalker
 {
     /// <summary>
-    /// The program start: <c>StruWalker.exe [-nobolts] [-nowelds] FILE...</c> imports each file, the files after the first
+    /// The program start: <c>StruWalker.exe [-nobolts] [-nowelds] [-westok] FILE...</c> imports each file, the files after the first
     /// into the document of the first, and prints the document: each model, entity and assembly.
     /// </summary>
     internal static class Program
@@ -22,10 +25,11 @@ namespace TALLENEX.Applications.StruWalker
         {
             bool excludeBolts = args.Contains("-nobolts");
             bool excludeWelds = args.Contains("-nowelds");
-            string[] files = args.Where(x => x != "-nobolts" && x != "-nowelds").ToArray();
+            bool westok = args.Contains("-westok");
+            string[] files = args.Where(x => x != "-nobolts" && x != "-nowelds" && x != "-westok").ToArray();
             if (files.Length == 0)
             {
-                Console.Error.WriteLine("usage: StruWalker.exe [-nobolts] [-nowelds] FILE...");
+                Console.Error.WriteLine("usage: StruWalker.exe [-nobolts] [-nowelds] [-westok] FILE...");
                 return 2;
             }
 
@@ -34,6 +38,10 @@ namespace TALLENEX.Applications.StruWalker
             if (document != null)
             {
                 Print(document, Console.Out);
+                if (westok)
+                {
+                    RunCellBeams(document, Console.Out);
+                }
             }
 
             return failures == 0 ? 0 : 1;
@@ -209,6 +217,59 @@ namespace TALLENEX.Applications.StruWalker
                 {
                     output.WriteLine("  Clash {0}: {1} at {2}", i + 1, model.Clashes[i].Type, model.Clashes[i].Location);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Runs the Westok cell-beam tool on each assembly whose main part has a Westok profile: sets the cell attributes
+        /// from the main part's NC1 file, rewrites that file without the half-cells at the ends and with the infills' holes,
+        /// and prints the attributes set and the file written; a beam with no NC1 file or no ID is skipped with a message.
+        /// </summary>
+        /// <param name="document">the imported document</param>
+        /// <param name="output">where to print</param>
+        internal static void RunCellBeams(StruWalkerDocument document, TextWriter output)
+        {
+            foreach (Assembly assembly in document.Models.SelectMany(x => x.Assemblies))
+            {
+                Entity mainPart = new AssemblyWelding(assembly).GetMainPart(assembly);
+                string profile, mark;
+                int id;
+                if (mainPart == null || !mainPart.GetAttribute("Profile", out profile) || !profile.StartsWith("WESTOK", StringComparison.OrdinalIgnoreCase))
+                {
+                    continue;
+                }
+
+                mainPart.GetAttribute("Mark", out mark);
+                output.WriteLine("Westok beam {0} ({1}):", mark, profile);
+                if (string.IsNullOrEmpty(mainPart.GetCamFileName()))
+                {
+                    output.WriteLine("  skipped: no NC1 file in the model's CNC files");
+                    continue;
+                }
+
+                if (!mainPart.GetAttribute("ID", out id))
+                {
+                    output.WriteLine("  skipped: the main part has no ID");
+                    continue;
+                }
+
+                CellBeam cellBeam = new CellBeam(assembly);
+                cellBeam.SetBimReviewAttributes();
+                CellBeamExtractor.CellProperties cellProperties;
+                CellBeamExtractor.BeamProperties beamProperties;
+                if (cellBeam.Extractor(out cellProperties, out beamProperties))
+                {
+                    cellBeam.TidyUpMainDstvFile(cellProperties, beamProperties);
+                }
+
+                foreach (KeyValuePair<AttributeDefinition, object> attribute in mainPart.Attributes.Where(x => x.Key.Key.StartsWith("Westok")))
+                {
+                    IEnumerable values = attribute.Value as IEnumerable;
+                    output.WriteLine("  {0}: {1}", attribute.Key.Name, values == null ? Convert.ToString(attribute.Value, CultureInfo.InvariantCulture)
+                                         : "[" + string.Join(", ", values.Cast<object>().Select(x => Convert.ToString(x, CultureInfo.InvariantCulture))) + "]");
+                }
+
+                output.WriteLine("  NC1: {0}", mainPart.GetCamFileName());
             }
         }
 

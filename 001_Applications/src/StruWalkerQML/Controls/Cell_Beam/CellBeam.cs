@@ -2,19 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Windows.Media.Media3D;
 using TALLENEX.Applications.Cam.Geometry;
-using TALLENEX.Applications.StruWalker.Controls.AWS;
-using TALLENEX.Applications.StruWalker.Controls.Mesh;
-using TALLENEX.Applications.StruWalker.Controls.TransformExtensions;
 using TALLENEX.Applications.StruWalker.Controls.Welding;
 using TALLENEX.Applications.StruWalker.Core.LayoutMarking;
-using TALLENEX.Applications.StruWalker.Interop;
 using AC.DSTV;
 using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Geometry.Boolean2D;
 using TALLENEX.Shared.StruCad;
-using AC.StruCam;
 
 namespace TALLENEX.Applications.StruWalker.Controls.Cell_Beam
 {
@@ -357,7 +351,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Cell_Beam
 					var currentIndexValue = -1;
 					for (var j = 0; j < webContour.ContourPoints.Count; j++)
 					{
-						if (Math.Abs(webContour.ContourPoints[j].Y - intersections[i].Y) < 0.25)
+						if (Math.Abs(webContour.ContourPoints[j].Y - intersections[i].Y) < 0.25 && Math.Abs(webContour.ContourPoints[j].X - intersections[i].X) < 0.25)
 						{
 							currentIndexValue = j;
 						}

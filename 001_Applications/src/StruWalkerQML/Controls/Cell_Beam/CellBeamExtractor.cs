@@ -3,17 +3,12 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using TALLENEX.Applications.Cam.Geometry;
-using TALLENEX.Applications.StruWalker.Controls.AWS;
-using TALLENEX.Applications.StruWalker.Controls.Mesh;
-using TALLENEX.Applications.StruWalker.Controls.TransformExtensions;
 using TALLENEX.Applications.StruWalker.Controls.Welding;
 using TALLENEX.Applications.StruWalker.Core.LayoutMarking;
-using TALLENEX.Applications.StruWalker.Interop;
 using AC.DSTV;
 using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Graphics3D;
 using TALLENEX.Shared.Utility;
-using AC.StruCam;
 
 namespace TALLENEX.Applications.StruWalker.Controls.Cell_Beam
 {
