@@ -166,6 +166,11 @@ namespace TALLENEX.Applications.StruWalker
                     importer = iModelImporter;
                     start = () => iModelImporter.AsynchronousReadIModel(path);
                     break;
+                case ".bsw":
+                    BswImport bswImporter = new BswImport(importToExistingDocument);
+                    importer = bswImporter;
+                    start = () => bswImporter.AsynchronousReadBswFile(path);
+                    break;
                 case ".bswx":
                     BswxImport bswxImporter = new BswxImport(importToExistingDocument);
                     importer = bswxImporter;

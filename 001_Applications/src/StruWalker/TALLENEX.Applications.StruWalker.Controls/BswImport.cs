@@ -1,26 +1,12 @@
-using TALLENEX.Applications.Cam;
 using TALLENEX.Shared;
 using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Geometry.SolidModel;
 using TALLENEX.Shared.Graphics3D;
 using TALLENEX.Shared.Graphics3D.Render;
 using TALLENEX.Shared.ModelObjects;
-using TALLENEX.Shared.ModelObjects.AttributeImplementations;
-using TALLENEX.Shared.ModelObjects.PieceImplementations;
-using TALLENEX.Shared.ModelObjects.PieceImplementations.Fitting;
-using TALLENEX.Shared.Precision;
+using static TALLENEX.Shared.ModelObjects.Fitting;
 using TALLENEX.Shared.StruCad;
-using TALLENEX.Shared.SystemParameters;
 using TALLENEX.Shared.Utility;
-using TALLENEX.Shared.Properties;
-using TALLENEX.Applications.StruCam;
-using TALLENEX.Applications.StruWalker.Controls.StruCamConnection;
-using TALLENEX.Shared.Controls.Dialogs;
-using TALLENEX.Shared.Controls.Messaging;
-using TALLENEX.Shared.ModelObjects.AttributeImplementations.Tree;
-using TALLENEX.Shared.ModelObjects.Enumeration;
-using TALLENEX.Shared.Presentation;
-using Infragistics.Win;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -29,7 +15,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using TALLENEX.BIMReview.Controls;
 
 namespace TALLENEX.Applications.StruWalker.Controls
 {
@@ -213,7 +198,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
 			double minimumZ = 0;
 			foreach (GridLine gridLine in mModel.Grid.Lines)
 			{
-				if (minimumZ == 0)
+				if (gridLine == mModel.Grid.Lines[0])
 				{
 					minimumZ = gridLine.Start.Z > gridLine.End.Z ? gridLine.End.Z : gridLine.Start.Z;
 				}
@@ -723,13 +708,13 @@ namespace TALLENEX.Applications.StruWalker.Controls
 				switch (bodyType)
 				{
 					case Body.BodyType.Member:
-						if (mark != null) mMembers.Add(mark, body);
+						if (mark != null) mMembers[mark] = body;
 						break;
 					case Body.BodyType.Plate:
-						if (mark != null) mPlates.Add(mark, body);
+						if (mark != null) mPlates[mark] = body;
 						break;
 					case Body.BodyType.Cleat:
-						if (mark != null) mCleats.Add(mark, body);
+						if (mark != null) mCleats[mark] = body;
 						break;
 					case Body.BodyType.Bolt:
 						mIndividualBolts.Add(body, brep);
