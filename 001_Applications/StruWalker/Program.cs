@@ -4,7 +4,9 @@ using System.Globalization;
 using System.IO;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using TALLENEX.Applications.StruWalker.Controls;
 using TALLENEX.Applications.StruWalker.Controls.Importers;
 using TALLENEX.Shared.Geometry.SolidModel;
@@ -17,6 +19,8 @@ namespace TALLENEX.Applications.StruWalker
     /// </summary>
     internal static class Program
     {
+        private static readonly object ImportLock = new object();
+
         [STAThread]
         private static int Main(string[] args)
         {
@@ -77,7 +81,8 @@ namespace TALLENEX.Applications.StruWalker
         }
 
         /// <summary>
-        /// Imports one file: starts the importer <see cref="StartImport"/> chooses and waits for its result.
+        /// Imports one file: starts the importer <see cref="StartImport"/> chooses and waits for its result, answering the message
+        /// boxes it shows. One import runs at a time: the IFC reader reports on a static event, and a message box is the waiting import's.
         /// </summary>
         /// <param name="path">the file</param>
         /// <param name="importToExistingDocument">whether the models go into the document that is open</param>
@@ -92,6 +97,7 @@ namespace TALLENEX.Applications.StruWalker
             }
 
             ImportResult result = null;
+            lock (ImportLock)
             using (ManualResetEvent completed = new ManualResetEvent(false))
             {
                 RunWorkerCompletedEventHandler onCompleted = (sender, e) =>
@@ -104,10 +110,48 @@ namespace TALLENEX.Applications.StruWalker
                     return new ImportResult { ErrorMessage = "No importer reads " + Path.GetExtension(path) + " files." };
                 }
 
-                completed.WaitOne();
+                List<string> messages = new List<string>();
+                while (!completed.WaitOne(100))
+                {
+                    AnswerMessageBoxes(messages);
+                }
+
+                if (messages.Count > 0 && result != null && string.IsNullOrEmpty(result.ErrorMessage))
+                {
+                    result.ErrorMessage = string.Join(Environment.NewLine, messages);
+                }
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Closes the message boxes an importer shows, as nobody is there to read them, and keeps their text: under Mono a
+        /// message box is an open form with its text in the field msgbox_text. (A Windows message box is not a form: it waits for the user.)
+        /// </summary>
+        /// <param name="messages">receives the text of each message box closed</param>
+        private static void AnswerMessageBoxes(List<string> messages)
+        {
+            Form[] forms = new Form[Application.OpenForms.Count];
+            try
+            {
+                ((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
+            }
+            catch (ArgumentException)
+            {
+                return;
+            }
+
+            foreach (Form form in forms.Where(x => x != null && x.Tag == null))
+            {
+                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text != null && form.IsHandleCreated)
+                {
+                    form.Tag = messages;
+                    messages.Add(Convert.ToString(text.GetValue(form)));
+                    form.BeginInvoke(new Action(form.Close));
+                }
+            }
         }
 
         /// <summary>
@@ -135,6 +179,11 @@ namespace TALLENEX.Applications.StruWalker
                     importer = bofImporter;
                     start = () => bofImporter.AsynchronousReadBofFile(path);
                     break;
+                case ".ifc":
+                    IfcImport ifcImporter = new IfcImport(path, importToExistingDocument);
+                    importer = ifcImporter;
+                    start = ifcImporter.AsynchronousRead;
+                    break;
                 default:
                     return null;
             }
@@ -148,7 +197,7 @@ namespace TALLENEX.Applications.StruWalker
         }
 
         /// <summary>
-        /// Prints each model (name, source, counts), each entity (body type, solid, colour, attributes), each assembly, grid line and clash.
+        /// Prints each model (name, source, counts), each entity (body type, solid, colour, placement, attributes), each assembly, grid line and clash.
         /// </summary>
         /// <param name="document">the document</param>
         /// <param name="output">where to print</param>
@@ -166,8 +215,8 @@ namespace TALLENEX.Applications.StruWalker
                         bodyType = Body.BodyType.Unknown;
                     }
 
-                    output.WriteLine("  Entity {0}: {1}, {2}, colour {3},{4},{5}", i + 1, bodyType, Describe(entity.Body.SourceSolid),
-                                     entity.DisplayColor.R, entity.DisplayColor.G, entity.DisplayColor.B);
+                    output.WriteLine("  Entity {0}: {1}, {2}, colour {3},{4},{5}, at {6}", i + 1, bodyType, Describe(entity.Body.SourceSolid),
+                                     entity.DisplayColor.R, entity.DisplayColor.G, entity.DisplayColor.B, entity.EntityTransform.Translation);
                     PrintAttributes(entity.Body.Attributes.Concat(entity.Attributes), output);
                 }
 

@@ -143,7 +143,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 				}
 			}
 			currentProcessingPercentage = 0;
-			float digitCountRatio = ((float)(100) / (float)(elementList.Count));
+			float digitCountRatio = ((float)(100) / (float)(structuralElementlist.Count + elementList.Count));
 			float ccounter = 0;
 			foreach (IfcSpatialStructureElement element in structuralElementlist)
 			{

@@ -66,9 +66,18 @@ namespace TALLENEX.Applications.StruWalker.Controls
 
       StepFormatDocument.ProgressEvent += new ProgressChangedEventHandler(this.OnStepDocumentProgressChanged);
 
-      if (StepImport.ReadStepFile(this.mIFCFileName, entities, StepImport.StepFileType.DOCUMENT, ref sXsdFileName))
+      bool read;
+      try
+      {
+        read = StepImport.ReadStepFile(this.mIFCFileName, entities, StepImport.StepFileType.DOCUMENT, ref sXsdFileName);
+      }
+      finally
       {
         StepFormatDocument.ProgressEvent -= new ProgressChangedEventHandler(this.OnStepDocumentProgressChanged);
+      }
+
+      if (read)
+      {
         // check the schema used for the file
         if (sXsdFileName.Contains("IFC2X3"))
         {

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using StruMIS.BIMReview.Interop.IFC;
+
+namespace TALLENEX.Applications.StruWalker.Controls.IFC
+{
+    /// <summary>
+    /// Stands in for the IFC4 converter, Controls/IFC/Ifc2X4Converter.cs (under 001_Applications/src), while it is out of the build: its
+    /// schema classes (StruMIS.BIMReview.Interop.IFC.IFC2X4) and its missing partial half are not written yet. This file goes when
+    /// that converter joins the build.
+    /// </summary>
+    public class Ifc2X4Converter : IfcConverter
+    {
+        /// <summary>
+        /// Creates the converter of a model.
+        /// </summary>
+        public Ifc2X4Converter(StruWalkerModel model, bool excludeBolts, bool excludeWelds)
+            : base(model, excludeBolts, excludeWelds)
+        {
+        }
+
+        /// <inheritdoc/>
+        public override event ProgressChangedEventHandler ProgressEvent;
+
+        /// <inheritdoc/>
+        public override void ConvertIfcList(List<StepEntity> entityList, ref int elementCount)
+        {
+            throw new NotSupportedException("IFC4 files cannot be imported yet: the IFC4 converter is not in the build.");
+        }
+    }
+}
