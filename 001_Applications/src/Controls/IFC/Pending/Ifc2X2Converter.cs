@@ -6,9 +6,9 @@ using StruMIS.BIMReview.Interop.IFC;
 namespace TALLENEX.Applications.StruWalker.Controls.IFC
 {
     /// <summary>
-    /// Stands in for the IFC2X2 converter, Controls/Controls.Interop/IFC/Ifc2X2Converter.cs (under 001_Applications/src), while it is out of the build: its
-    /// schema classes (StruMIS.BIMReview.Interop.IFC.IFC2X2) and its missing partial half are not written yet. This file goes when
-    /// that converter joins the build.
+    /// Stands in for the IFC2X2 converter (001_Applications/src/Controls/Controls.Interop/IFC/Ifc2X2Converter.cs) while it is out of the build:
+    /// its schema classes (StruMIS.BIMReview.Interop.IFC.IFC2X2) and its missing partial half are not written yet. This file goes when that
+    /// converter joins the build.
     /// </summary>
     public class Ifc2X2Converter : IfcConverter
     {
