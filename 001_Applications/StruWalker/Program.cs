@@ -7,13 +7,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Xml;
+using System.Windows.Forms;
 using TALLENEX.Applications.StruWalker.Controls;
 using TALLENEX.Applications.StruWalker.Controls.Cell_Beam;
 using TALLENEX.Applications.StruWalker.Controls.Welding;
 using TALLENEX.Applications.StruWalker.Controls.Importers;
 using TALLENEX.Shared.Geometry;
 using TALLENEX.Shared.Geometry.SolidModel;
-using TALLENEX.Shared.Utility;
 
 namespace TALLENEX.Applications.StruWalker
 {
@@ -23,11 +23,7 @@ namespace TALLENEX.Applications.StruWalker
     /// </summary>
     internal static class Program
     {
-        static Program()
-        {
-            // A console start: the importers' error messages go to stderr, not to message boxes.
-            ErrorHandler.Instance.MessageWriter = Console.Error;
-        }
+        private static readonly object ImportLock = new object();
 
         [STAThread]
         private static int Main(string[] args)
@@ -94,7 +90,8 @@ namespace TALLENEX.Applications.StruWalker
         }
 
         /// <summary>
-        /// Imports one file: starts the importer <see cref="StartImport"/> chooses and waits for its result.
+        /// Imports one file: starts the importer <see cref="StartImport"/> chooses and waits for its result, answering the message
+        /// boxes it shows. One import runs at a time: the IFC reader reports on a static event, and a message box is the waiting import's.
         /// </summary>
         /// <param name="path">the file</param>
         /// <param name="importToExistingDocument">whether the models go into the document that is open</param>
@@ -109,6 +106,7 @@ namespace TALLENEX.Applications.StruWalker
             }
 
             ImportResult result = null;
+            lock (ImportLock)
             using (ManualResetEvent completed = new ManualResetEvent(false))
             {
                 RunWorkerCompletedEventHandler onCompleted = (sender, e) =>
@@ -121,10 +119,48 @@ namespace TALLENEX.Applications.StruWalker
                     return new ImportResult { ErrorMessage = "No importer reads " + Path.GetExtension(path) + " files." };
                 }
 
-                completed.WaitOne();
+                List<string> messages = new List<string>();
+                while (!completed.WaitOne(100))
+                {
+                    AnswerMessageBoxes(messages);
+                }
+
+                if (messages.Count > 0 && result != null && string.IsNullOrEmpty(result.ErrorMessage))
+                {
+                    result.ErrorMessage = string.Join(Environment.NewLine, messages);
+                }
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Closes the message boxes an importer shows, as nobody is there to read them, and keeps their text: under Mono a
+        /// message box is an open form with its text in the field msgbox_text. (A Windows message box is not a form: it waits for the user.)
+        /// </summary>
+        /// <param name="messages">receives the text of each message box closed</param>
+        private static void AnswerMessageBoxes(List<string> messages)
+        {
+            Form[] forms = new Form[Application.OpenForms.Count];
+            try
+            {
+                ((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
+            }
+            catch (ArgumentException)
+            {
+                return;
+            }
+
+            foreach (Form form in forms.Where(x => x != null && x.Tag == null))
+            {
+                System.Reflection.FieldInfo text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                if (text != null && form.IsHandleCreated)
+                {
+                    form.Tag = messages;
+                    messages.Add(Convert.ToString(text.GetValue(form)));
+                    form.BeginInvoke(new Action(form.Close));
+                }
+            }
         }
 
         /// <summary>
@@ -196,6 +232,11 @@ namespace TALLENEX.Applications.StruWalker
                     {
                         return null;
                     }
+                    break;
+                case ".ifc":
+                    IfcImport ifcImporter = new IfcImport(path, importToExistingDocument);
+                    importer = ifcImporter;
+                    start = ifcImporter.AsynchronousRead;
                     break;
                 default:
                     return null;

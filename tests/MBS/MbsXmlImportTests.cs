@@ -82,26 +82,13 @@ namespace TALLENEX.Tests.MBS
             string newer = WriteTemporary(text.Replace("<Version>2.5</Version>", "<Version>2.6</Version>"));
             string noPieces = WriteTemporary(text.Replace("<Pieces>", "<Parts>").Replace("</Pieces>", "</Parts>"));
             string other = WriteTemporary("<Root><Version>2.5</Version><Units>Metric</Units></Root>");
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Program).TypeHandle);
-            TextWriter writer = ErrorHandler.Instance.MessageWriter;
-            try
+            foreach (var expected in new[] { new { File = newer, Message = StruCadSystemStrings.InvalidMBSXMLFileVersionCaption },
+                                             new { File = noPieces, Message = StruCadSystemStrings.InvalidMBSXMLFileCaption } })
             {
-                foreach (var expected in new[] { new { File = newer, Message = StruCadSystemStrings.InvalidMBSXMLFileVersionCaption },
-                                                 new { File = noPieces, Message = StruCadSystemStrings.InvalidMBSXMLFileCaption } })
-                {
-                    StringWriter messages = new StringWriter();
-                    ErrorHandler.Instance.MessageWriter = messages;
+                ImportResult result = Program.Import(expected.File, false, false, false);
 
-                    ImportResult result = Program.Import(expected.File, false, false, false);
-
-                    Assert.Null(result.Document);
-                    Assert.Null(result.ErrorMessage);
-                    Assert.Equal(expected.Message, messages.ToString().Trim());
-                }
-            }
-            finally
-            {
-                ErrorHandler.Instance.MessageWriter = writer;
+                Assert.Null(result.Document);
+                Assert.Equal(expected.Message, result.ErrorMessage);
             }
 
             Assert.Equal("No importer reads .xml files.", Program.Import(other, false, false, false).ErrorMessage);
