@@ -1801,9 +1801,9 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                     if (tshape.WebEdgeRadius.HasValue)
                         webEdgeRadius = ConvertLengthMeasure (tshape.WebEdgeRadius.Value.Value);
                     if (tshape.WebSlope.HasValue)
-                        webSlope = tshape.WebSlope.Value.Value;
+                        webSlope = Math.Tan (tshape.WebSlope.Value.Value * mPlaneAngleFactor * Math.PI / 180);
                     if (tshape.FlangeSlope.HasValue)
-                        flangeSlope = tshape.FlangeSlope.Value.Value;
+                        flangeSlope = Math.Tan (tshape.FlangeSlope.Value.Value * mPlaneAngleFactor * Math.PI / 180);
 
                     Construct.MakeTShapeFace (
                         ConvertLengthMeasure (tshape.Depth.Value),
@@ -1829,7 +1829,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                     if (lshape.EdgeRadius.HasValue)
                         edgeRadius = ConvertLengthMeasure (lshape.EdgeRadius.Value.Value);
                     if (lshape.LegSlope.HasValue)
-                        legSlope = lshape.LegSlope.Value.Value;
+                        legSlope = Math.Tan (lshape.LegSlope.Value.Value * mPlaneAngleFactor * Math.PI / 180);
 
                     Construct.MakeLShapeFace (
                         ConvertLengthMeasure(lshape.Depth.Value),
@@ -1852,7 +1852,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                     if (ushape.EdgeRadius.HasValue)
                         edgeRadius = ConvertLengthMeasure (ushape.EdgeRadius.Value.Value);
                     if (ushape.FlangeSlope.HasValue)
-                        flangeSlope = ushape.FlangeSlope.Value.Value;
+                        flangeSlope = Math.Tan (ushape.FlangeSlope.Value.Value * mPlaneAngleFactor * Math.PI / 180);
 
 
                     Construct.MakeUShapeFace (
