@@ -1,0 +1,9 @@
+namespace StruMIS.BIMReview.Interop.IFC.IFC2X4
+{
+    /// <summary>
+    /// The IFC4 select type IfcDefinitionSelect: the entities and defined types that implement it.
+    /// </summary>
+    public interface IfcDefinitionSelect
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace StruMIS.BIMReview.Interop.IFC.IFC2X4
+{
+    /// <summary>
+    /// The IFC4 entity IfcOpenShell (it adds no attribute that is read).
+    /// </summary>
+    public class IfcOpenShell : IfcConnectedFaceSet, IfcShell
+    {
+    }
+}

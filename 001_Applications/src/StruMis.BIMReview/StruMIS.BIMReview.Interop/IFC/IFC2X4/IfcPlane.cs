@@ -1,0 +1,9 @@
+namespace StruMIS.BIMReview.Interop.IFC.IFC2X4
+{
+    /// <summary>
+    /// The IFC4 entity IfcPlane (it adds no attribute that is read).
+    /// </summary>
+    public class IfcPlane : IfcElementarySurface
+    {
+    }
+}
