@@ -15,7 +15,7 @@ using Xunit;
 
 namespace TALLENEX.Tests.Ifc
 {
-    public class IfcImportTests
+    public partial class IfcImportTests
     {
         private static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Ifc");
 

@@ -144,7 +144,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 
 				foreach (IfcStyleAssignmentSelect sas in si.Styles)
 				{
-					IfcPresentationStyleAssignment psa = (IfcPresentationStyleAssignment)sas;
+					IfcPresentationStyleAssignment psa = sas as IfcPresentationStyleAssignment ?? new IfcPresentationStyleAssignment { Styles = new[] { sas as IfcPresentationStyleSelect } };
 					foreach (IfcPresentationStyleSelect pss in psa.Styles)
 					{
 						if (pss is IfcSurfaceStyle)
@@ -1658,9 +1658,9 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 					if (tsp.WebEdgeRadius != null)
 						tspWebEdgeRadius = ConvertLengthMeasure(tsp.WebEdgeRadius.Value.Value);
 					if (tsp.WebSlope != null)
-						tspWebSlope = tsp.WebSlope.Value.Value;
+						tspWebSlope = Math.Tan(tsp.WebSlope.Value.Value * mPlaneAngleFactor * Math.PI / 180.0);
 					if (tsp.FlangeSlope != null)
-						tspFlangeSlope = tsp.FlangeSlope.Value.Value;
+						tspFlangeSlope = Math.Tan(tsp.FlangeSlope.Value.Value * mPlaneAngleFactor * Math.PI / 180.0);
 					TALLENEX.Shared.Geometry.SolidModel.Construct.MakeTShapeFace(ConvertLengthMeasure(tsp.Depth.Value), ConvertLengthMeasure(tsp.FlangeWidth.Value),
 						ConvertLengthMeasure(tsp.WebThickness.Value), ConvertLengthMeasure(tsp.FlangeThickness.Value),
 						tspFilletRadius, tspFlangeEdgeRadius, tspWebEdgeRadius, tspWebSlope, tspFlangeSlope, out face);
@@ -1677,7 +1677,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 					if (lpd.EdgeRadius != null)
 						lpdEdgeRadius = ConvertLengthMeasure(lpd.EdgeRadius.Value.Value);
 					if (lpd.LegSlope != null)
-						lpdLegSlope = lpd.LegSlope.Value.Value;
+						lpdLegSlope = Math.Tan(lpd.LegSlope.Value.Value * mPlaneAngleFactor * Math.PI / 180.0);
 					TALLENEX.Shared.Geometry.SolidModel.Construct.MakeLShapeFace(ConvertLengthMeasure(lpd.Depth.Value), ConvertLengthMeasure(lpd.Width.Value.Value),
 						ConvertLengthMeasure(lpd.Thickness.Value), lpdFilletRadius, lpdEdgeRadius, lpdLegSlope, out face);
 				}
@@ -1692,7 +1692,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 					if (upd.EdgeRadius != null)
 						updEdgeRadius = ConvertLengthMeasure(upd.EdgeRadius.Value.Value);
 					if (upd.FlangeSlope != null)
-						updFlangeSlope = upd.FlangeSlope.Value.Value;
+						updFlangeSlope = Math.Tan(upd.FlangeSlope.Value.Value * mPlaneAngleFactor * Math.PI / 180.0);
 					TALLENEX.Shared.Geometry.SolidModel.Construct.MakeUShapeFace(ConvertLengthMeasure(upd.Depth.Value), ConvertLengthMeasure(upd.FlangeWidth.Value),
 						ConvertLengthMeasure(upd.WebThickness.Value), ConvertLengthMeasure(upd.FlangeThickness.Value), updFilletRadius, updEdgeRadius, updFlangeSlope, out face);
 				}
