@@ -1,0 +1,9 @@
+namespace StruMIS.BIMReview.Interop.IFC.IFC2X
+{
+    /// <summary>
+    /// The IFC2X select type IfcDerivedMeasureValue: the entities and defined types that implement it.
+    /// </summary>
+    public interface IfcDerivedMeasureValue : IfcValue
+    {
+    }
+}

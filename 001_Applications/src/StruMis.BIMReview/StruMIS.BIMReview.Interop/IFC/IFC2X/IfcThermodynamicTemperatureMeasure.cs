@@ -1,0 +1,22 @@
+namespace StruMIS.BIMReview.Interop.IFC.IFC2X
+{
+    /// <summary>
+    /// The IFC2X defined type IfcThermodynamicTemperatureMeasure, of double.
+    /// </summary>
+    public struct IfcThermodynamicTemperatureMeasure : IfcMeasureValue
+    {
+        /// <summary>
+        /// Creates the value.
+        /// </summary>
+        /// <param name="value">the underlying value</param>
+        public IfcThermodynamicTemperatureMeasure(double value)
+        {
+            Value = value;
+        }
+
+        /// <summary>
+        /// The underlying value.
+        /// </summary>
+        public double Value { get; }
+    }
+}
