@@ -67,9 +67,9 @@ namespace MELTEBEX.AS.Plugin
                             string dwgFilePath = Path.GetFullPath(Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Name);
                             dwgFilePath = dwgFilePath.Replace(Path.GetExtension(Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Name), "");
 
-                            if (File.Exists(dwgFilePath + @"\Extracts\DetailDwgExtract.xml"))
+                            if (File.Exists(Path.Combine(dwgFilePath, "Extracts", "DetailDwgExtract.xml")))
                             {
-                                ExportUtility.LoadBOM(File.ReadAllText(dwgFilePath + @"\Extracts\DetailDwgExtract.xml"));
+                                ExportUtility.LoadBOM(File.ReadAllText(Path.Combine(dwgFilePath, "Extracts", "DetailDwgExtract.xml")));
                             }
                         }
 
@@ -172,8 +172,8 @@ namespace MELTEBEX.AS.Plugin
                                 {
                                     CreateNoWindow = false,
                                     UseShellExecute = false,
-                                    FileName = Path.Combine(System.Windows.Forms.Application.StartupPath, @"ADVS\Addons\BimReview\BIMREVIEW.AS.exe"),
-                                    ArgumentList = { modelFilePath, exportFilePath, "true" },
+                                    FileName = Path.Combine(System.Windows.Forms.Application.StartupPath, "ADVS", "Addons", "BimReview", "BIMREVIEW.AS.exe"),
+                                    Arguments = string.Format("\"{0}\" \"{1}\" true", modelFilePath, exportFilePath),
                                     WorkingDirectory = modelFolderPath
                                 }
                             };
@@ -314,9 +314,9 @@ namespace MELTEBEX.AS.Plugin
                                     string dwgFilePath = Path.GetFullPath(Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Name);
                                     dwgFilePath = dwgFilePath.Replace(Path.GetExtension(Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Name), "");
 
-                                    if (File.Exists(dwgFilePath + @"\Extracts\DetailDwgExtract.xml"))
+                                    if (File.Exists(Path.Combine(dwgFilePath, "Extracts", "DetailDwgExtract.xml")))
                                     {
-                                        ExportUtility.LoadBOM(File.ReadAllText(dwgFilePath + @"\Extracts\DetailDwgExtract.xml"));
+                                        ExportUtility.LoadBOM(File.ReadAllText(Path.Combine(dwgFilePath, "Extracts", "DetailDwgExtract.xml")));
                                     }
                                 }
 
@@ -354,8 +354,8 @@ namespace MELTEBEX.AS.Plugin
                                         {
                                             CreateNoWindow = false,
                                             UseShellExecute = false,
-                                            FileName = Path.Combine(System.Windows.Forms.Application.StartupPath, @"ADVS\Addons\BimReview\BIMREVIEW.AS.exe"),
-                                            ArgumentList = { modelFilePath, exportFilePath, "true" },
+                                            FileName = Path.Combine(System.Windows.Forms.Application.StartupPath, "ADVS", "Addons", "BimReview", "BIMREVIEW.AS.exe"),
+                                            Arguments = string.Format("\"{0}\" \"{1}\" true", modelFilePath, exportFilePath),
                                             WorkingDirectory = modelFolderPath
                                         }
                                     };
@@ -411,8 +411,8 @@ namespace MELTEBEX.AS.Plugin
                         {
                             CreateNoWindow = false,
                             UseShellExecute = false,
-                            FileName = Path.Combine(System.Windows.Forms.Application.StartupPath, @"ADVS\Addons\BimReview\BIMREVIEW.AS.exe"),
-                            ArgumentList = { modelFilePath, importFilePath, "false" },
+                            FileName = Path.Combine(System.Windows.Forms.Application.StartupPath, "ADVS", "Addons", "BimReview", "BIMREVIEW.AS.exe"),
+                            Arguments = string.Format("\"{0}\" \"{1}\" false", modelFilePath, importFilePath),
                             WorkingDirectory = tempPath
                         }
                     };

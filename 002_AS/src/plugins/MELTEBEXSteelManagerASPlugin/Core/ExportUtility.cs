@@ -28,7 +28,7 @@ namespace MELTEBEX.AS.Plugin
                     bisBOMReportAvailable = true;
                 return bisBOMReportAvailable;
             }
-            set { bisBOMReportAvailable = value; }
+            set { bisBOMReportAvailable = value; if (!value) BomDoc = null; }
         }
 
         #endregion
