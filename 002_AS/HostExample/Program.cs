@@ -4,6 +4,8 @@ using System.Linq;
 using System.Reflection;
 using Autodesk.AdvanceSteel.CADAccess;
 using Autodesk.AdvanceSteel.DocumentManagement;
+using Autodesk.AutoCAD.ApplicationServices.Core;
+using Autodesk.AutoCAD.DatabaseServices;
 
 namespace HostExample
 {
@@ -30,8 +32,13 @@ namespace HostExample
 
             Document document = ModelFile.Open(args[0]);
             Assembly plugin = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MELTEBEX.AS.Plugin.dll"));
+            // Advance Steel's commands in any class; AutoCAD's in the classes the assembly names (in all when it names none)
+            Type[] autoCadClasses = plugin.GetCustomAttributes<Autodesk.AutoCAD.Runtime.CommandClassAttribute>().Select(x => x.Type).ToArray();
             MethodInfo command = plugin.GetTypes().SelectMany(x => x.GetMethods())
                                        .FirstOrDefault(x => x.GetCustomAttributes<Autodesk.AdvanceSteel.Runtime.CommandMethodAttribute>()
+                                                             .Any(a => string.Equals(a.GlobalName, args[1], StringComparison.OrdinalIgnoreCase)))
+                                 ?? (autoCadClasses.Length == 0 ? plugin.GetTypes() : autoCadClasses).SelectMany(x => x.GetMethods())
+                                       .FirstOrDefault(x => x.GetCustomAttributes<Autodesk.AutoCAD.Runtime.CommandMethodAttribute>()
                                                              .Any(a => string.Equals(a.GlobalName, args[1], StringComparison.OrdinalIgnoreCase)));
             if (command == null)
             {
@@ -55,7 +62,8 @@ namespace HostExample
         }
 
         /// <summary>
-        /// Prints each part of the drawing with its values.
+        /// Prints each part of the drawing with its values, the other objects of the AutoCAD drawing (those the AutoCAD sample
+        /// makes) and the number of regenerations of its view.
         /// </summary>
         private static void Print(Document document)
         {
@@ -68,6 +76,13 @@ namespace HostExample
                     Console.WriteLine(part);
                 }
             }
+
+            foreach (DBObject item in document.CurrentCADDatabase.mObjects.Values.Where(x => !(x is Entity || x is LayerTableRecord)))
+            {
+                Console.WriteLine(item);
+            }
+
+            Console.WriteLine("Regenerations: {0}", Application.DocumentManager.MdiActiveDocument.Editor.Regenerations);
         }
     }
 }

@@ -91,7 +91,7 @@ namespace TALLENEX.Tests.ASPlugin
         /// <summary>
         /// Copies the model into a new folder (the BOM run writes beside it).
         /// </summary>
-        private static string CopyModel()
+        internal static string CopyModel()
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
@@ -103,7 +103,7 @@ namespace TALLENEX.Tests.ASPlugin
         /// <summary>
         /// Runs HostExample.exe MODEL COMMAND with the dialogs answered, and gives the lines it printed.
         /// </summary>
-        private static List<string> Run(string model, string command, params string[] answers)
+        internal static List<string> Run(string model, string command, params string[] answers)
         {
             ProcessStartInfo start = new ProcessStartInfo("mono", string.Join(" ", new[] { Path.Combine(BinFolder, "DialogAnswerer.exe") }.Concat(answers).Concat(new[] { "--", model, command }).Select(x => "\"" + x + "\"")))
             {

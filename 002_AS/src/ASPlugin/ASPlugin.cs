@@ -1,6 +1,8 @@
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Runtime;
 
+[assembly: CommandClass(typeof(ASPlugin))]
+
 class ASPlugin
 {
     [CommandMethod("StrucadPlugin")]

@@ -1,14 +1,11 @@
 using System.IO;
 
 using ASBReps;
-using ASBReps.Geometry;
-using ASBReps.GrafManMgd;
 
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
-using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 
 using AS = ASBReps.AS;

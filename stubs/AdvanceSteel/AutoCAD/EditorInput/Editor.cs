@@ -16,8 +16,8 @@ namespace Autodesk.AutoCAD.EditorInput
         /// <summary>Gets the editor's drawing.</summary>
         public Document Document { get; }
 
-        /// <summary>Gets how many times the view was regenerated (the stand-in's own).</summary>
-        public int Regenerations { get; private set; }
+        /// <summary>How many times the view was regenerated (the stand-in's own).</summary>
+        internal int Regenerations { get; private set; }
 
         /// <summary>Regenerates the view.</summary>
         public void Regen()
