@@ -228,6 +228,18 @@ namespace TALLENEX.Applications.StruWalker
                         importer = mbsImporter;
                         start = () => mbsImporter.AsynchronousReadMbsXmlFile(path);
                     }
+                    else if (root.Overlaps(new[] { "Config", "PartInstance" }))
+                    {
+                        BocadImport bocadImporter = new BocadImport(importToExistingDocument);
+                        importer = bocadImporter;
+                        start = () => bocadImporter.AsynchronousReadFiles(path);
+                    }
+                    else if (root.Overlaps(new[] { "MetaData", "Member" }))
+                    {
+                        SDS2Import sds2Importer = new SDS2Import(importToExistingDocument);
+                        importer = sds2Importer;
+                        start = () => sds2Importer.AsynchronousReadFiles(path);
+                    }
                     else
                     {
                         return null;
@@ -303,7 +315,8 @@ namespace TALLENEX.Applications.StruWalker
         }
 
         /// <summary>
-        /// Prints each model (name, source, counts), each entity (body type, solid, colour, extent, attributes), each assembly, grid line and clash.
+        /// Prints each model (name, source, counts), each entity (body type, solid, colour, extent, attributes), each assembly, grid line,
+        /// clash, drawing and CAM file.
         /// </summary>
         /// <param name="document">the document</param>
         /// <param name="output">where to print</param>
@@ -340,6 +353,16 @@ namespace TALLENEX.Applications.StruWalker
                 for (int i = 0; i < model.Clashes.Count; i++)
                 {
                     output.WriteLine("  Clash {0}: {1} at {2}", i + 1, model.Clashes[i].Type, model.Clashes[i].Location);
+                }
+
+                foreach (TALLENEX.Shared.ModelObjects.Utility.DrawingFile drawing in model.DrawingsContainer.DrawingFiles)
+                {
+                    output.WriteLine("  Drawing ({0}): {1}", drawing.Type, drawing.Path);
+                }
+
+                foreach (TALLENEX.Shared.StruCad.CamFile camFile in model.CamFileContainer.CamFiles)
+                {
+                    output.WriteLine("  CAM file: {0}", camFile.FullPath);
                 }
             }
         }

@@ -13,20 +13,20 @@ namespace TALLENEX.Tests.Westok
 {
     public class CellBeamTests
     {
-        private const string Header = "ST\n  W1\n  D1\n  1\n  {0}\n  S355\n  1\n  {1}\n  {2}\n  {3}\n  {4}\n  200.00\n  15.00\n  10.00\n  0.00\n  90.00\n  2.00\n  0.00\n  0.00\n  0.00\n  0.00\n";
+        internal const string Header = "ST\n  W1\n  D1\n  1\n  {0}\n  S355\n  1\n  {1}\n  {2}\n  {3}\n  {4}\n  200.00\n  15.00\n  10.00\n  0.00\n  90.00\n  2.00\n  0.00\n  0.00\n  0.00\n  0.00\n";
 
         /// <summary>
         /// A WESTOK600 beam 2400 long: web cells of R 200 at 600, 1200 and 1800, half-cells at both ends, and an infill plate
         /// (a 400 disc with a hole) welded into the middle cell; the model as the Bocad import leaves it, with the CNC files.
         /// </summary>
-        private const string BeamNc1 =
+        internal const string BeamNc1 =
             "AK\n  v 0.00 0.00 0.00\n  v 2400.00 0.00 0.00\n  v 2400.00 100.00 200.00\n  v 2400.00 500.00 0.00\n  v 2400.00 600.00 0.00\n" +
             "  v 0.00 600.00 0.00\n  v 0.00 500.00 200.00\n  v 0.00 100.00 0.00\n  v 0.00 0.00 0.00\n" +
             "IK\n  v 400.00 300.00 200.00\n  v 800.00 300.00 200.00\n  v 400.00 300.00 0.00\n" +
             "IK\n  v 1000.00 300.00 200.00\n  v 1400.00 300.00 200.00\n  v 1000.00 300.00 0.00\n" +
             "IK\n  v 1600.00 300.00 200.00\n  v 2000.00 300.00 200.00\n  v 1600.00 300.00 0.00\nEN\n";
 
-        private const string InfillNc1 =
+        internal const string InfillNc1 =
             "AK\n  v 0.00 200.00 200.00\n  v 400.00 200.00 200.00\n  v 0.00 200.00 0.00\nBO\n  v 100.00s 300.00 22.00 0.00\nEN\n";
 
         [Fact]

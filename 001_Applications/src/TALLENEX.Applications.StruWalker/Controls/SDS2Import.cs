@@ -5,6 +5,7 @@ using StruCad = TALLENEX.Shared.StruCad;
 using ModelObjects = TALLENEX.Shared.ModelObjects;
 using TALLENEX.Shared.ModelObjects;
 using TALLENEX.Shared.ModelObjects.Utility;
+using TALLENEX.Shared.Utility;
 using System.Linq;
 using System.Xml.Linq;
 using System.Windows.Forms;
@@ -215,9 +216,11 @@ namespace TALLENEX.Applications.StruWalker.Controls
             try
             {
                 IfcImport ifcImporter = new IfcImport(ifcFilePath, mImportToExistingDocument);
+                bool completed = false;
                 ifcImporter.BackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(IFCBackgroundWorker_RunWorkerCompleted);
+                ifcImporter.BackgroundWorker.RunWorkerCompleted += (sender, e) => completed = true;
                 ifcImporter.AsynchronousRead();
-                while (ifcImporter.BackgroundWorker.IsBusy)
+                while (!completed)
                 {
                     System.Threading.Thread.Sleep(10);
                     System.Windows.Forms.Application.DoEvents();

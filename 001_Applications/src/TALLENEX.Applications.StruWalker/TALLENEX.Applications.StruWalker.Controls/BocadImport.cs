@@ -16,8 +16,6 @@ using CamFile = TALLENEX.Shared.StruCad.CamFile;
 using StruCadSystemStrings = TALLENEX.Shared.StruCad.StruCadSystemStrings;
 using System.Globalization;
 using TALLENEX.Shared.Utility;
-using GraitecModelExchange;
-using TALLENEX.Shared.Controls.Dialogs;
 using ImportResult = TALLENEX.Applications.StruWalker.Controls.ImportResult;
 using TALLENEX.Shared.ModelObjects;
 
@@ -119,10 +117,12 @@ namespace TALLENEX.Applications.StruWalker.Controls
             try
             {
                 IfcImport ediui = new IfcImport(ifcFilePath, mImportToExistingDocument);
+                bool completed = false;
                 ediui.BackgroundWorker.RunWorkerCompleted += IFCBackgroundWorker_RunWorkerCompleted;
+                ediui.BackgroundWorker.RunWorkerCompleted += (sender, e) => completed = true;
 
                 ediui.AsynchronousRead();
-                while (ediui.BackgroundWorker.IsBusy)
+                while (!completed)
                 {
                     Thread.Sleep(10);
                     System.Windows.Forms.Application.DoEvents();
@@ -543,7 +543,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                             var direction = (endPoint - startPoint).GetNormalizedCopy();
 
                             Face circleFace;
-                            Construct.MakeCircleFace(currBoltDiameterMeters, startPoint, direction, out circleFace);
+                            Construct.MakeCircleFace(currBoltDiameterMeters / 2, startPoint, direction, out circleFace);
 
                             BrepSolid currBoltInstanceGeom;
                             Sweep.SweepFace(circleFace, endPoint - startPoint, out currBoltInstanceGeom);
@@ -690,7 +690,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
             {
                 foreach (var currDrawingFile in drawingFiles)
                 {
-                    bocadModel.DrawingsContainer.GetOrAddDrawingFile(currDrawingFile.ToLower(), DrawingFile.DrawingType.Assembly);
+                    bocadModel.DrawingsContainer.GetOrAddDrawingFile(currDrawingFile, DrawingFile.DrawingType.Assembly);
                 }
             }
         }
@@ -724,7 +724,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
         {
             foreach (var currCamFile in Directory.GetFiles(cncDirectory, "*.nc*", SearchOption.AllDirectories))
             {
-                bocadModel.CamFileContainer.AddCamFile(Path.GetDirectoryName(currCamFile), Path.GetFileName(currCamFile).ToLower());
+                bocadModel.CamFileContainer.AddCamFile(Path.GetDirectoryName(currCamFile), Path.GetFileName(currCamFile));
             }
         }
         #endregion

@@ -115,6 +115,17 @@ namespace TALLENEX.Shared.Utility
       return this.ToString(unitsProvider.UnitsOfMass);
     }
 
+    /// <summary>
+    /// Parses a mass written in pounds, as imperial exports (SDS2's bills of material) write weights; no text is no mass.
+    /// </summary>
+    public static global::TALLENEX.Shared.Utility.Mass Parse(string text)
+    {
+      global::TALLENEX.Shared.Utility.Mass mass = new global::TALLENEX.Shared.Utility.Mass();
+      if (!string.IsNullOrEmpty(text))
+        mass.Pounds = double.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+      return mass;
+    }
+
     public static global::TALLENEX.Shared.Utility.Mass Parse(
       string text,
       IUnitsProvider unitsProvider)
