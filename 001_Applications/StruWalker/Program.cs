@@ -409,7 +409,7 @@ namespace TALLENEX.Applications.StruWalker
                     cellBeam.TidyUpMainDstvFile(cellProperties, beamProperties);
                 }
 
-                foreach (KeyValuePair<AttributeDefinition, object> attribute in mainPart.Attributes.Where(x => x.Key.Key.StartsWith("Westok")))
+                foreach (KeyValuePair<AttributeDefinition, object> attribute in mainPart.Attributes.Where(x => x.Key.Key != null && x.Key.Key.StartsWith("Westok")))
                 {
                     IEnumerable values = attribute.Value as IEnumerable;
                     output.WriteLine("  {0}: {1}", attribute.Key.Name, values == null ? Convert.ToString(attribute.Value, CultureInfo.InvariantCulture)

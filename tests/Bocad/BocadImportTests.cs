@@ -28,10 +28,10 @@ namespace TALLENEX.Tests.Bocad
             Assert.Equal(StruWalkerModel.ModelSource.BOCAD, model.Source);
             Assert.Equal("westok", model.Name);
             Entity beam = model.Entities[0], otherBeam = model.Entities[1], plate = model.Entities[2], bolt = model.Entities[3];
-            Assert.Equal(new object[] { "B1", true, "S355", "WESTOK600-0-0-0-300-0-0-0", "EXC2", "b1", "1", "L1", "Red" },
-                         new[] { "Mark", "Main Part", "Grade", "Profile", "Execution Class", "GUID", "Phase", "Lot", "Paint" }.Select(x => Attribute(beam, x)));
+            Assert.Equal(new object[] { "B1", 1, true, "S355", "WESTOK600-0-0-0-300-0-0-0", "EXC2", "b1", "1", "L1", "Red" },
+                         new[] { "Mark", "ID", "Main Part", "Grade", "Profile", "Execution Class", "GUID", "Phase", "Lot", "Paint" }.Select(x => Attribute(beam, x)));
             Assert.Equal(2400.0, (double)(Length)Attribute(beam, "Length"), 9);
-            Assert.Equal(new object[] { "P1", false }, new[] { "Mark", "Main Part" }.Select(x => Attribute(plate, x)));
+            Assert.Equal(new object[] { "P1", 2, false }, new[] { "Mark", "ID", "Main Part" }.Select(x => Attribute(plate, x)));
 
             Assembly ifcAssembly = model.Assemblies[0], added = model.Assemblies[1];
             Assert.Equal(new[] { otherBeam }, ifcAssembly.Entities);

@@ -83,6 +83,27 @@ namespace TALLENEX.Tests.Westok
         }
 
         [Fact]
+        public void WestokRunOnABocadExportSetsTheCellAttributesRewritesTheNc1AndSkipsTheBeamWithoutOne()
+        {
+            string folder = TALLENEX.Tests.Bocad.BocadImportTests.WriteExport("bocad-westok");
+            ImportResult result = Program.Import(Path.Combine(folder, "westok.xml"), false, false, false);
+            StringWriter output = new StringWriter();
+
+            Program.RunCellBeams(result.Document, output);
+
+            string text = output.ToString().Replace("\r", "");
+            Assert.Contains("Westok beam B2 (WESTOK600-0-0-0-300-0-0-0):\n  skipped: no NC1 file", text);
+            foreach (string line in new[] { "Height: 600", "Cell Diameter: 400", "Cell Pitch: 600", "Top Tee Height: 300", "Bottom Tee Height: 300", "Infills: [[2, Full]]" })
+            {
+                Assert.Contains("  Westok " + line + "\n", text);
+            }
+
+            DstvData data = DstvData.Read(result.Document.Models[0].Entities[0].GetCamFileName());
+            Assert.All(Assert.Single(data.ExternalContours).ContourPoints, x => Assert.Equal(0.0, x.Radius));
+            Assert.Equal(new[] { 1100.0, 400.0 }, new[] { Assert.Single(data.Holes).X, data.Holes[0].Y });
+        }
+
+        [Fact]
         public void ElongatedCellWithSplitEndArcsCountsAsTwoCellsAndALongCell()
         {
             string path = Path.Combine(Path.GetTempPath(), "westok-long.nc1");

@@ -403,6 +403,13 @@ namespace TALLENEX.Applications.StruWalker.Controls
             string mark = markElement != null ? markElement.Value : string.Empty;
             entity.SetAttribute<string>(MarkAttributeKey, mark);
 
+            markElement = part.Element(IDAttributeKey);
+            int id;
+            if (markElement != null && int.TryParse(markElement.Value, NumberStyles.Integer, CultureInfo.InvariantCulture, out id))
+            {
+                entity.SetAttribute<int>(IDAttributeKey, id);
+            }
+
             markElement = part.Element(NameAttributeKey);
             mark = markElement != null ? markElement.Value : string.Empty;
             entity.SetAttribute<string>(NameAttributeKey, mark);
@@ -680,7 +687,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
             model.InsertAttributeDefinition((int)AbstractModelObject.CoreAttribute.Start, IfcGUIDAttributeKey, typeof(string), false);
             model.InsertAttributeDefinition((int)AbstractModelObject.CoreAttribute.Start, GUIDAttributeKey, typeof(string), false);
             model.InsertAttributeDefinition((int)AbstractModelObject.CoreAttribute.Start, MarkAttributeKey, typeof(string), false);
-            model.InsertAttributeDefinition((int)AbstractModelObject.CoreAttribute.Start, IDAttributeKey, typeof(string), false);
+            model.InsertAttributeDefinition((int)AbstractModelObject.CoreAttribute.Start, IDAttributeKey, typeof(int), false);
         }
 
         private void AttachDrawings(string drawingDirectory, StruWalkerModel bocadModel)
