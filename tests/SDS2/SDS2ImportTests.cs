@@ -23,33 +23,36 @@ namespace TALLENEX.Tests.SDS2
         public void Sds2XmlSetsMemberSubmaterialBoltAndWeldAttributesAndTheUserPropertiesTheDialogNamesAndAttachesTheDrawing()
         {
             Task<ImportResult> import = Task.Run(() => Program.Import(Path.Combine(DataFolder, "job.xml"), false, false, false));
-            SDS2UserPropertiesImportForm form = null;
-            for (int i = 0; i < 600 && form == null && !import.IsCompleted; i++)
+            List<object> offered = new List<object>();
+            for (int i = 0; i < 600 && offered.Count == 0 && !import.IsCompleted; i++)
             {
                 Thread.Sleep(100);
+                SDS2UserPropertiesImportForm form = null;
                 try
                 {
-                    form = Application.OpenForms.OfType<SDS2UserPropertiesImportForm>().FirstOrDefault(x => x.Visible);
+                    form = Application.OpenForms.OfType<SDS2UserPropertiesImportForm>().FirstOrDefault(x => x.IsHandleCreated);
                 }
                 catch (InvalidOperationException)
                 {
                 }
+
+                form?.Invoke(new Action(() =>
+                {
+                    DataGridView grid = form.Controls.OfType<DataGridView>().Single();
+                    if (grid.Rows.Count > 0)
+                    {
+                        offered.AddRange(grid.Rows.Cast<DataGridViewRow>().SelectMany(x => new[] { x.Cells[0].Value, x.Cells[2].Value }));
+                        grid.Rows[0].Cells[1].Value = "Coating System";
+                        grid.Rows[1].Cells[2].Value = StruCadSystemStrings.IntegerCaption;
+                        ((Button)form.AcceptButton).PerformClick();
+                    }
+                }));
             }
 
-            Assert.NotNull(form);
-            List<object> offered = new List<object>();
-            form.Invoke(new Action(() =>
-            {
-                DataGridView grid = form.Controls.OfType<DataGridView>().Single();
-                offered.AddRange(grid.Rows.Cast<DataGridViewRow>().SelectMany(x => new[] { x.Cells[0].Value, x.Cells[2].Value }));
-                grid.Rows[0].Cells[1].Value = "Coating System";
-                grid.Rows[1].Cells[2].Value = StruCadSystemStrings.IntegerCaption;
-                ((Button)form.AcceptButton).PerformClick();
-            }));
             ImportResult result = import.Result;
 
-            Assert.Equal(new object[] { "System", "String", "Microns", "String" }, offered);
             Assert.Null(result.ErrorMessage);
+            Assert.Equal(new object[] { "System", "String", "Microns", "String" }, offered);
             StruWalkerModel model = Assert.Single(result.Document.Models);
             Assert.Equal(StruWalkerModel.ModelSource.SDSIIDataTransfer, model.Source);
             Assert.Equal("J1", model.Name);
