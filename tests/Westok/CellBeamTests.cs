@@ -13,20 +13,20 @@ namespace TALLENEX.Tests.Westok
 {
     public class CellBeamTests
     {
-        private const string Header = "ST\n  W1\n  D1\n  1\n  {0}\n  S355\n  1\n  {1}\n  {2}\n  {3}\n  {4}\n  200.00\n  15.00\n  10.00\n  0.00\n  90.00\n  2.00\n  0.00\n  0.00\n  0.00\n  0.00\n";
+        internal const string Header = "ST\n  W1\n  D1\n  1\n  {0}\n  S355\n  1\n  {1}\n  {2}\n  {3}\n  {4}\n  200.00\n  15.00\n  10.00\n  0.00\n  90.00\n  2.00\n  0.00\n  0.00\n  0.00\n  0.00\n";
 
         /// <summary>
         /// A WESTOK600 beam 2400 long: web cells of R 200 at 600, 1200 and 1800, half-cells at both ends, and an infill plate
         /// (a 400 disc with a hole) welded into the middle cell; the model as the Bocad import leaves it, with the CNC files.
         /// </summary>
-        private const string BeamNc1 =
+        internal const string BeamNc1 =
             "AK\n  v 0.00 0.00 0.00\n  v 2400.00 0.00 0.00\n  v 2400.00 100.00 200.00\n  v 2400.00 500.00 0.00\n  v 2400.00 600.00 0.00\n" +
             "  v 0.00 600.00 0.00\n  v 0.00 500.00 200.00\n  v 0.00 100.00 0.00\n  v 0.00 0.00 0.00\n" +
             "IK\n  v 400.00 300.00 200.00\n  v 800.00 300.00 200.00\n  v 400.00 300.00 0.00\n" +
             "IK\n  v 1000.00 300.00 200.00\n  v 1400.00 300.00 200.00\n  v 1000.00 300.00 0.00\n" +
             "IK\n  v 1600.00 300.00 200.00\n  v 2000.00 300.00 200.00\n  v 1600.00 300.00 0.00\nEN\n";
 
-        private const string InfillNc1 =
+        internal const string InfillNc1 =
             "AK\n  v 0.00 200.00 200.00\n  v 400.00 200.00 200.00\n  v 0.00 200.00 0.00\nBO\n  v 100.00s 300.00 22.00 0.00\nEN\n";
 
         [Fact]
@@ -80,6 +80,27 @@ namespace TALLENEX.Tests.Westok
             Assert.Equal(new[] { 1100.0, 400.0, 22.0 }, new[] { hole.X, hole.Y, hole.Diameter });
             Assert.Contains("Westok beam B2 (WESTOK600-0-0-0-300-0-0-0):\n  skipped: no NC1 file", output.ToString().Replace("\r", ""));
             Assert.False(unmachined.GetAttribute("Westok Height", out float unused));
+        }
+
+        [Fact]
+        public void WestokRunOnABocadExportSetsTheCellAttributesRewritesTheNc1AndSkipsTheBeamWithoutOne()
+        {
+            string folder = TALLENEX.Tests.Bocad.BocadImportTests.WriteExport("bocad-westok");
+            ImportResult result = Program.Import(Path.Combine(folder, "westok.xml"), false, false, false);
+            StringWriter output = new StringWriter();
+
+            Program.RunCellBeams(result.Document, output);
+
+            string text = output.ToString().Replace("\r", "");
+            Assert.Contains("Westok beam B2 (WESTOK600-0-0-0-300-0-0-0):\n  skipped: no NC1 file", text);
+            foreach (string line in new[] { "Height: 600", "Cell Diameter: 400", "Cell Pitch: 600", "Top Tee Height: 300", "Bottom Tee Height: 300", "Infills: [[2, Full]]" })
+            {
+                Assert.Contains("  Westok " + line + "\n", text);
+            }
+
+            DstvData data = DstvData.Read(result.Document.Models[0].Entities[0].GetCamFileName());
+            Assert.All(Assert.Single(data.ExternalContours).ContourPoints, x => Assert.Equal(0.0, x.Radius));
+            Assert.Equal(new[] { 1100.0, 400.0 }, new[] { Assert.Single(data.Holes).X, data.Holes[0].Y });
         }
 
         [Fact]
