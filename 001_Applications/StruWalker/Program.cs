@@ -446,16 +446,15 @@ namespace TALLENEX.Applications.StruWalker
             BrepSolid brep = entity.Body.SourceSolid as BrepSolid;
             FacetedSolid faceted = entity.Body.SourceSolid as FacetedSolid;
             IEnumerable<Vector3> vertices = brep != null ? brep.VertexList.Select(x => x.Position) : faceted != null ? faceted.Vertices : Enumerable.Empty<Vector3>();
-            List<Vector3> points = vertices.Select(x => entity.EntityTransform * x).ToList();
-            if (points.Count == 0)
+            Box box = new Box();
+            vertices.ToList().ForEach(x => box.Expand(entity.EntityTransform * x));
+            if (!box.IsDefined)
             {
                 return "";
             }
 
-            Vector3 min = new Vector3(points.Min(p => p.X), points.Min(p => p.Y), points.Min(p => p.Z));
-            Vector3 max = new Vector3(points.Max(p => p.X), points.Max(p => p.Y), points.Max(p => p.Z));
             return string.Format(CultureInfo.InvariantCulture, ", from ({0:0.###}, {1:0.###}, {2:0.###}) to ({3:0.###}, {4:0.###}, {5:0.###})",
-                                 min.X, min.Y, min.Z, max.X, max.Y, max.Z);
+                                 box.MinPoint.X, box.MinPoint.Y, box.MinPoint.Z, box.MaxPoint.X, box.MaxPoint.Y, box.MaxPoint.Z);
         }
 
         private static void PrintAttributes(IEnumerable<KeyValuePair<AttributeDefinition, object>> attributes, TextWriter output)
