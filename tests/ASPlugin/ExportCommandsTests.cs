@@ -45,20 +45,18 @@ namespace TALLENEX.Tests.ASPlugin
         }
 
         [Fact]
-        public void ExportSelectedWritesThePickedBeamWithTheMainPartConnectedToIt()
+        public void ExportSelectedWithSelectedObjectsOnlyWritesThePickedBeamWithoutTheRestOfItsAssembly()
         {
             string model = CopyModel();
             string bswx = Path.ChangeExtension(model, ".bswx");
 
-            List<string> output = Run(model, "EXPORTBIMREVIEWSELECTED", "file=" + bswx, "check=ExcludeBolts");
+            List<string> output = Run(model, "EXPORTBIMREVIEWSELECTED", "file=" + bswx, "check=ExcludeBolts", "check=SelectedObjectsOnly");
 
             Assert.StartsWith("Message: Click the objects", Shown(output)[2]);
             Assert.Equal("Message: The export is complete.", Shown(output)[3]);
             StruWalkerModel read = Import(bswx);
-            Assert.Equal(new[] { "1B", "1A" }, read.Entities.Select(x => Attribute(x, "ID")));
-            Assembly assembly = Assert.Single(read.Assemblies);
-            Assert.Equal(("B1", "1A"), (Attribute(assembly, "Mark"), Attribute(assembly, "ID")));
-            Assert.Equal(new[] { read.Entities[1], read.Entities[0] }, assembly.Entities);
+            Assert.Equal(new[] { "1B" }, read.Entities.Select(x => Attribute(x, "ID")));
+            Assert.DoesNotContain(read.Assemblies.SelectMany(x => x.Entities), x => Attribute(x, "ID") != "1B");
         }
 
         [Fact]
