@@ -33,12 +33,12 @@ namespace TALLENEX.Tests.Westok
         public void WestokRunSetsCellAttributesAndRewritesTheNc1WithoutEndHalfCells()
         {
             string cnc = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "westok-test", "CNC")).FullName;
-            File.WriteAllText(Path.Combine(cnc, "b1.nc1"), string.Format(Header, "B1", "WESTOK600-0-0-0-300-0-0-0", "I", "2400.00", "600.00") + BeamNc1);
+            File.WriteAllText(Path.Combine(cnc, "b1.nc1"), string.Format(Header, "B1", "WESTOK600-0-0-0-250-0-0-0", "I", "2400.00", "600.00") + BeamNc1);
             File.WriteAllText(Path.Combine(cnc, "p1.nc1"), string.Format(Header, "P1", "PL10*400", "B", "400.00", "400.00") + InfillNc1);
             StruWalkerModel model = new StruWalkerModel(StruWalkerModel.ModelSource.BOCAD);
             model.CamFileContainer.AddCamFile(cnc, "b1.nc1");
             model.CamFileContainer.AddCamFile(cnc, "p1.nc1");
-            Entity beam = AddPart(model, 1, "B1", "WESTOK600-0-0-0-300-0-0-0", true, "b1.nc1", new Vector3(0, -100, 0), new Vector3(2400, 100, 600));
+            Entity beam = AddPart(model, 1, "B1", "WESTOK600-0-0-0-250-0-0-0", true, "b1.nc1", new Vector3(0, -100, 0), new Vector3(2400, 100, 600));
             Entity infill = AddPart(model, 2, "P1", "PL10*400", false, "p1.nc1", new Vector3(1000, -5, 100), new Vector3(1400, 5, 500));
             Entity unmachined = AddPart(model, 3, "B2", "WESTOK600-0-0-0-300-0-0-0", true, "b2.nc1", new Vector3(0, 1000, 0), new Vector3(2400, 1200, 600));
             AddAssembly(model, beam, infill);
@@ -51,8 +51,8 @@ namespace TALLENEX.Tests.Westok
 
             var expected = new Dictionary<string, float>
             {
-                { "Westok Height", 600 }, { "Westok Cell Diameter", 400 }, { "Westok Cell Pitch", 600 }, { "Westok Cell Offset", 0 },
-                { "Westok Top Tee Height", 300 }, { "Westok Bottom Tee Height", 300 }, { "Westok Distance to First Cell", 600 }
+                { "Westok Height", 600 }, { "Westok Cell Diameter", 400 }, { "Westok Cell Pitch", 600 }, { "Westok Cell Offset", 50 },
+                { "Westok Top Tee Height", 350 }, { "Westok Bottom Tee Height", 250 }, { "Westok Distance to First Cell", 600 }
             };
             foreach (KeyValuePair<string, float> attribute in expected)
             {

@@ -312,7 +312,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Cell_Beam
 				offset = offset - cellProperties.pitch;
 			}
 
-			var centre = new Vector2(offset, beamProperties.bottomTeeHeight);
+			var centre = new Vector2(offset, beamProperties.bottomTeeHeight + cellProperties.offset);
 			var circ2 = new Circle2(centre, cellProperties.cellRadius);
 			var line2 = new Line2(new Vector2(0, 0), new Vector2(0, 1));
 			RemoveEndCut(circ2, line2, webContour);
@@ -323,7 +323,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Cell_Beam
 				distanceToLastLongCell = distanceToLastLongCell + cellProperties.pitch;
 			}
 
-			centre = new Vector2(distanceToLastLongCell, beamProperties.bottomTeeHeight);
+			centre = new Vector2(distanceToLastLongCell, beamProperties.bottomTeeHeight + cellProperties.offset);
 			circ2 = new Circle2(centre, cellProperties.cellRadius);
 			line2 = new Line2(new Vector2(dstvMainPartData.Header.Length, 0), new Vector2(0, 1));
 			RemoveEndCut(circ2, line2, webContour);
