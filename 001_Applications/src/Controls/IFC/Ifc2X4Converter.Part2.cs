@@ -61,11 +61,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
             List<Shell> shellList = new List<Shell>();
             foreach (IfcConnectedFaceSet faceSet in sbsm.SbsmBoundary)
             {
-                Shell shell = ConvertConnectedFaceSet(faceSet);
-                if (shell != null)
-                {
-                    shellList.Add(shell);
-                }
+                shellList.Add(ConvertConnectedFaceSet(faceSet));
             }
 
             return shellList.Count > 0 ? new BrepSolid(new Lump(shellList.ToArray())) : null;
