@@ -39,7 +39,7 @@ namespace TALLENEX.Tests.SDS2
                 form?.Invoke(new Action(() =>
                 {
                     DataGridView grid = form.Controls.OfType<DataGridView>().Single();
-                    if (grid.Rows.Count > 0)
+                    if (grid.Rows.Count > 0 && grid.Rows.Count == form.UltraDataSource1.Rows.Count)
                     {
                         offered.AddRange(grid.Rows.Cast<DataGridViewRow>().SelectMany(x => new[] { x.Cells[0].Value, x.Cells[2].Value }));
                         grid.Rows[0].Cells[1].Value = "Coating System";
