@@ -152,7 +152,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
                 {
                     string ContentFileName = Path.GetFileName(documentRelationship.TargetUri.ToString());
 
-                    string FromFileName = Path.Combine(strTempFolder, Path.GetFileName(documentRelationship.TargetUri.ToString()));
+                    string FromFileName = GetTempPartPath(strTempFolder, PackUriHelper.ResolvePartUri(documentRelationship.SourceUri, documentRelationship.TargetUri));
 
                     // store gta file
                     // save ncr files, create new folder base on Ref
@@ -206,7 +206,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
                         Directory.CreateDirectory(sPathName);
                     }
 
-                    string FromFileName = Path.Combine(strTempFolder, Path.GetFileName(documentRelationship.TargetUri.ToString()));
+                    string FromFileName = GetTempPartPath(strTempFolder, PackUriHelper.ResolvePartUri(documentRelationship.SourceUri, documentRelationship.TargetUri));
                     File.Copy(FromFileName, ToFileName, true);
                     break;
                 }
@@ -261,10 +261,10 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
                 pathArr = new string[package.GetParts().Count()];
                 foreach (PackagePart p in package.GetParts())
                 {
-                    string[] arr = p.Uri.ToString().Split(new char[] { '/' });
-                    string path = Path.Combine(baseFolder, arr[arr.Length - 1]);
+                    string path = GetTempPartPath(baseFolder, p.Uri);
                     try
                     {
+                        Directory.CreateDirectory(Path.GetDirectoryName(path));
                         using (Stream s = p.GetStream())
                         {
                             using (FileStream fileStream = new FileStream(path, FileMode.Create))
@@ -278,6 +278,12 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
                     pathArr[index++] = path;
                 }
             }
+        }
+
+        private static string GetTempPartPath(string baseFolder, Uri partUri)
+        {
+            string[] arr = partUri.ToString().Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+            return Path.Combine(baseFolder, Path.Combine(arr));
         }
 
         private void UnzipGTCFileFromStream(Stream source, string baseFolder)
