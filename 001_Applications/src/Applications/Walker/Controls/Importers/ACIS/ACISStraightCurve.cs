@@ -26,7 +26,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
         {
             this.id = data[0].Replace("-", "");
 
-            if (data[3] != "-1")
+            if (data[3] != null)
             {
                 try
                 {
@@ -35,7 +35,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
                 catch
                 { this.position.X = 0; }
             }
-            if (data[4] != "-1")
+            if (data[4] != null)
             {
                 try
                 {
@@ -44,7 +44,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
                 catch
                 { this.position.Y = 0; }
             }
-            if (data[5] != "-1")
+            if (data[5] != null)
             {
                 try
                 {
@@ -54,7 +54,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
                 { this.position.Z = 0; }
             }
 
-            if (data[6] != "-1")
+            if (data[6] != null)
             {
                 try
                 {
@@ -63,7 +63,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
                 catch
                 { this.direction.X = 0; }
             }
-            if (data[7] != "-1")
+            if (data[7] != null)
             {
                 try
                 {
@@ -72,7 +72,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
                 catch
                 { this.direction.Y = 0; }
             }
-            if (data[8] != "-1")
+            if (data[8] != null)
             {
                 try
                 {
@@ -93,7 +93,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
         {
             this.id = id;
 
-            if (data[2] != "-1")
+            if (data[2] != null)
             {
                 try
                 {
@@ -102,7 +102,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
                 catch
                 { this.position.X = 0; }
             }
-            if (data[3] != "-1")
+            if (data[3] != null)
             {
                 try
                 {
@@ -111,7 +111,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
                 catch
                 { this.position.Y = 0; }
             }
-            if (data[4] != "-1")
+            if (data[4] != null)
             {
                 try
                 {
@@ -121,7 +121,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
                 { this.position.Z = 0; }
             }
 
-            if (data[5] != "-1")
+            if (data[5] != null)
             {
                 try
                 {
@@ -130,7 +130,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
                 catch
                 { this.direction.X = 0; }
             }
-            if (data[6] != "-1")
+            if (data[6] != null)
             {
                 try
                 {
@@ -139,7 +139,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
                 catch
                 { this.direction.Y = 0; }
             }
-            if (data[7] != "-1")
+            if (data[7] != null)
             {
                 try
                 {
