@@ -82,6 +82,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
             this.coedges = new Dictionary<string, ACISCoEdge>();
             this.vertices = new Dictionary<string, ACISVertice>();
             this.points = new Dictionary<string, ACISPoint>();
+            this.surfaces = new Dictionary<string, ACISSurface>();
             this.straightcurves = new Dictionary<string, ACISStraightCurve>();
             this.conesurfaces = new Dictionary<string, ACISConeSurface>();
             this.colours = new Dictionary<string, ACISColour>();
@@ -383,8 +384,11 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
                 if (srf == null)
                 {
                     ACISConeSurface consrf = FindConeSurface(firstface.SurfaceID);
-                    TALLENEX.Shared.Geometry.SolidModel.Cone cone = new TALLENEX.Shared.Geometry.SolidModel.Cone(consrf.Center, consrf.Axis, consrf.RadiusRatio, consrf.SINAngle);
-                    shellfaces.Add(new Face(cone, CreateLoops(firstface, ref edgelist)));
+                    if (consrf != null)
+                    {
+                        TALLENEX.Shared.Geometry.SolidModel.Cone cone = new TALLENEX.Shared.Geometry.SolidModel.Cone(consrf.Center, consrf.Axis, consrf.RadiusRatio, consrf.SINAngle);
+                        shellfaces.Add(new Face(cone, CreateLoops(firstface, ref edgelist)));
+                    }
                 }
                 else
                 {
