@@ -304,7 +304,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
             List<DataTable> tables = new List<DataTable>();
             
             // Convert tables to DataTables
-            foreach (HtmlNode tableNode in document.DocumentNode.SelectNodes("//table"))
+            foreach (HtmlNode tableNode in document.DocumentNode.SelectNodes("//table") ?? Enumerable.Empty<HtmlNode>())
             {
                 List<string> columnsToRemove = new List<string>();
                 List<HTMLUnits> units = new List<HTMLUnits>();
@@ -382,7 +382,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
 
                 // Parse each row
                 HtmlNodeCollection rowNodes = tableNode.SelectNodes("(tr|tbody/tr)[position()>1]");
-                foreach (HtmlNode rowNode in rowNodes)
+                foreach (HtmlNode rowNode in rowNodes ?? Enumerable.Empty<HtmlNode>())
                 {
                     DataRow dataRow = table.NewRow();
 
@@ -843,7 +843,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                 string locatedPartId = holeEntity.Attributes[parentLocatedPartIdDefinition].ToString();
 
                 var partEntities = mModel.Entities.Where(entity => entity.Attributes.ContainsKey(partIdDefinition) && entity.Attributes.ContainsKey(locatedPartIdDefinition));
-                var possibleParentEntities = partEntities.Where(part => part.Attributes[partIdDefinition].ToString().Contains(partId) && part.Attributes[locatedPartIdDefinition].ToString().Contains(locatedPartId));
+                var possibleParentEntities = partEntities.Where(part => part.Attributes[partIdDefinition].ToString().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Contains(partId) && part.Attributes[locatedPartIdDefinition].ToString().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Contains(locatedPartId));
                 var parentEntities = possibleParentEntities.Where(parent => parent.ParentAssembly == holeEntity.ParentAssembly);
 
                 holeEntity.ParentEntity = parentEntities.FirstOrDefault();
@@ -1522,19 +1522,17 @@ namespace TALLENEX.Applications.StruWalker.Controls
         /// <param name="model">The StruWalkerModel to drill.</param>
         private void DrillHolesInModel(StruWalkerModel model)
         {
+            model.BeginModelUpdate();
             try
             {
-                model.BeginModelUpdate();
-
                 foreach (Assembly assembly in model.Assemblies)
                 {
                     DrillHolesInAssembly(assembly);
                 }
-
-                model.EndModelUpdate();
             }
-            catch (Exception)
+            finally
             {
+                model.EndModelUpdate();
             }
         }
 
