@@ -493,17 +493,13 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                         case IfcUnitEnum.FREQUENCYUNIT:
                             break;
                         default:
-                            throw new NotImplementedException ();
+                            break;
                     }
 
                 }
                 else if (unit is IfcDerivedUnit)
                 {
                     // DerivedUnit
-                }
-                else
-                {
-                    throw new NotImplementedException();
                 }
             }
         }
@@ -583,7 +579,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                         throw new NotImplementedException ();
                     }
                 }
-                else if ((si.UnitType == IfcUnitEnum.LUMINOUSINTENSITYUNIT) && (si.Name == IfcSIUnitName.LUMEN))
+                else if ((si.UnitType == IfcUnitEnum.LUMINOUSINTENSITYUNIT) && (si.Name == IfcSIUnitName.CANDELA))
                 {
                     factor = 1.0;
                     if (si.Prefix.HasValue)
@@ -684,7 +680,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                 }
                 else
                 {
-                    throw new NotImplementedException ();
+                    factor = 1.0;
                 }
             }
             else if (unit is IfcConversionBasedUnit)
@@ -1027,10 +1023,11 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                     cs.Origin = ConvertCartesianPoint3 (a2p3.Location);
                 }
 
-                if (a2p3.Axis != null && a2p3.RefDirection != null)
+                if (a2p3.Axis != null)
                 {
                     cs.AxisZ = ConvertDirection (a2p3.Axis);
-                    cs.AxisX = ConvertDirection (a2p3.RefDirection);
+                    if (a2p3.RefDirection != null) cs.AxisX = ConvertDirection (a2p3.RefDirection);
+                    else cs.AxisX = (cs.AxisZ * Vector3.XAxis).LengthSquared () > 0.0 ? Vector3.XAxis : Vector3.YAxis;
                     cs.AxisY = (cs.AxisZ * cs.AxisX).GetNormalizedCopy ();
                     cs.AxisX = (cs.AxisY * cs.AxisZ).GetNormalizedCopy ();
                 }
@@ -1833,7 +1830,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 
                     Construct.MakeLShapeFace (
                         ConvertLengthMeasure(lshape.Depth.Value),
-                        ConvertLengthMeasure(lshape.Width.Value.Value), 
+                        ConvertLengthMeasure(lshape.Width.HasValue ? lshape.Width.Value.Value : lshape.Depth.Value), 
                         ConvertLengthMeasure (lshape.Thickness.Value),
                         filletRadius,
                         edgeRadius,
@@ -2228,6 +2225,8 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                     "Not yet implemented {0} in ConvertSurfaceCurveSweptAreaSolid", 
                     scsas.Directrix.GetType ().Name));
                 }
+
+                brepSolid.TransformLocalToGlobal (cs);
             }
             else
                 throw new NotImplementedException(string.Format (
