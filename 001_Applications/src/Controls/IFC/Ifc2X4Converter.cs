@@ -452,7 +452,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 						case IfcUnitEnum.FREQUENCYUNIT:
 							break;
 						default:
-							throw new NotImplementedException();
+							break;
 					}
 				}
 				else if (unit is IfcDerivedUnit)
@@ -638,7 +638,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 				}
 				else
 				{
-					throw new NotImplementedException();
+					factor = 1D;
 				}
 			}
 			else if (unit is IfcConversionBasedUnit)
@@ -994,10 +994,11 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 					cs.Origin = ConvertCartesianPoint3(a2p3.Location);
 				}
 
-				if ((a2p3.Axis != null) && (a2p3.RefDirection != null))
+				if (a2p3.Axis != null)
 				{
 					cs.AxisZ = ConvertDirection(a2p3.Axis);
-					cs.AxisX = ConvertDirection(a2p3.RefDirection);
+					if (a2p3.RefDirection != null) cs.AxisX = ConvertDirection(a2p3.RefDirection);
+					else cs.AxisX = (cs.AxisZ * Vector3.XAxis).LengthSquared() > 0.0 ? Vector3.XAxis : Vector3.YAxis;
 					cs.AxisY = (cs.AxisZ * cs.AxisX).GetNormalizedCopy();
 					cs.AxisX = (cs.AxisY * cs.AxisZ).GetNormalizedCopy();
 				}
@@ -1678,7 +1679,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 						lpdEdgeRadius = ConvertLengthMeasure(lpd.EdgeRadius.Value.Value);
 					if (lpd.LegSlope != null)
 						lpdLegSlope = Math.Tan(lpd.LegSlope.Value.Value * mPlaneAngleFactor * Math.PI / 180.0);
-					TALLENEX.Shared.Geometry.SolidModel.Construct.MakeLShapeFace(ConvertLengthMeasure(lpd.Depth.Value), ConvertLengthMeasure(lpd.Width.Value.Value),
+					TALLENEX.Shared.Geometry.SolidModel.Construct.MakeLShapeFace(ConvertLengthMeasure(lpd.Depth.Value), ConvertLengthMeasure(lpd.Width.HasValue ? lpd.Width.Value.Value : lpd.Depth.Value),
 						ConvertLengthMeasure(lpd.Thickness.Value), lpdFilletRadius, lpdEdgeRadius, lpdLegSlope, out face);
 				}
 				else if (ppd is IfcUShapeProfileDef)
@@ -2122,17 +2123,19 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 				for (Int32 i = 0; i < pr.Representations[j].Items.Length; ++i)
 				{
 					IfcRepresentationItem ri = pr.Representations[j].Items[i];
-					if (ri is IfcExtrudedAreaSolid) repScore = 12;
-					else if (ri is IfcFacetedBrep) repScore = 10;
-					else if (ri is IfcShellBasedSurfaceModel) repScore = 9;
-					else if (ri is IfcFaceBasedSurfaceModel) repScore = 9;
-					else if (ri is IfcRevolvedAreaSolid) repScore = 7;
-					else if (ri is IfcSweptDiskSolid) repScore = 7;
-					else if (ri is IfcBooleanClippingResult) repScore = 6;
-					else if (ri is IfcMappedItem) repScore = 5;
-					else if (ri is IfcSurfaceCurveSweptAreaSolid) repScore = 4;
-					else if (ri is IfcGeometricSet) repScore = 3;
-					else if (ri is IfcPolyline) repScore = 2;
+					Int32 itemScore = 0;
+					if (ri is IfcExtrudedAreaSolid) itemScore = 12;
+					else if (ri is IfcFacetedBrep) itemScore = 10;
+					else if (ri is IfcShellBasedSurfaceModel) itemScore = 9;
+					else if (ri is IfcFaceBasedSurfaceModel) itemScore = 9;
+					else if (ri is IfcRevolvedAreaSolid) itemScore = 7;
+					else if (ri is IfcSweptDiskSolid) itemScore = 7;
+					else if (ri is IfcBooleanResult) itemScore = 6;
+					else if (ri is IfcMappedItem) itemScore = 5;
+					else if (ri is IfcSurfaceCurveSweptAreaSolid) itemScore = 4;
+					else if (ri is IfcGeometricSet) itemScore = 3;
+					else if (ri is IfcPolyline) itemScore = 2;
+					repScore = Math.Max(repScore, itemScore);
 				}
 				if (repScore > bestScore)
 				{
