@@ -456,7 +456,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 						case IfcUnitEnum.DOSEEQUIVALENTUNIT:
 							break;
 						default:
-							throw new NotImplementedException();
+							break;
 					}
 				}
 				else if (unit is IfcDerivedUnit)
@@ -466,10 +466,6 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 				else if (unit is IfcMonetaryUnit)
 				{
 					IfcMonetaryUnit monetaryUnit = unit as IfcMonetaryUnit;
-				}
-				else
-				{
-					throw new NotImplementedException();
 				}
 			}
 		}
@@ -872,10 +868,11 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 				{
 					cs.Origin = ConvertCartesianPoint3(a23d.Location);
 				}
-				if (a23d.Axis != null && (a23d.RefDirection != null))
+				if (a23d.Axis != null)
 				{
 					cs.AxisZ = ConvertDirection(a23d.Axis);
-					cs.AxisX = ConvertDirection(a23d.RefDirection);
+					if (a23d.RefDirection != null) cs.AxisX = ConvertDirection(a23d.RefDirection);
+					else cs.AxisX = (cs.AxisZ * Vector3.XAxis).LengthSquared() > 0.0 ? Vector3.XAxis : Vector3.YAxis;
 					cs.AxisY = (cs.AxisZ * cs.AxisX).GetNormalizedCopy();
 					cs.AxisX = (cs.AxisY * cs.AxisZ).GetNormalizedCopy();
 				}
@@ -1765,6 +1762,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 				CoordinateSystem coordSys = this.ConvertAxis2Placement(circle.Position);
 				Face circleFace = null;
 				Construct.MakeCircleFace(this.ConvertLengthMeasure(circle.Radius.Value), out circleFace);
+				Transform.LocalToGlobal(circleFace, coordSys);
 				loop = circleFace.LoopList.First();
 			}
 			else
@@ -1993,6 +1991,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 					string message = string.Format("Not yet implemented {0} in ConvertSurfaceCurveSweptAreaSolid", scsas.Directrix.GetType().Name);
 					throw new NotImplementedException(message);
 				}
+				brep.TransformLocalToGlobal(cs);
 			}
 			else
 			{
