@@ -436,7 +436,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                                     {
                                         brepModel = new BrepSolid();
                                     }
-                                    brepModel.MoveLumps(importer.SolidModel);
+                                    brepModel.MoveLumps(importer.SolidModel.Clone());
                                     colour = importer.ModelColour;
                                 }
                             }
@@ -511,7 +511,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                                     {
                                         brepModel = new BrepSolid();
                                     }
-                                    brepModel.MoveLumps(importer.SolidModel);
+                                    brepModel.MoveLumps(importer.SolidModel.Clone());
                                     colour = importer.ModelColour;
                                 }
                             }
@@ -649,10 +649,9 @@ namespace TALLENEX.Applications.StruWalker.Controls
         private ACISModelImporter FindOrLoadModel(string filename)
         {
             filename = filename.Replace(@"\", @"/");
-            string[] s = filename.Split('/');
-            if (LoadedModels.ContainsKey(s[s.Length - 1]))
+            if (LoadedModels.ContainsKey(filename))
             {
-                return LoadedModels[s[s.Length - 1]];
+                return LoadedModels[filename];
             }
             else
             {
@@ -660,7 +659,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                 loader.LoadFile(filename);
                 if (loader.IsValidModel)
                 {
-                    LoadedModels.Add(s[s.Length - 1], loader);
+                    LoadedModels.Add(filename, loader);
                     return loader;
                 }
                 else
@@ -710,7 +709,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                                     {
                                         brepModel = new BrepSolid();
                                     }
-                                    brepModel.MoveLumps(importer.SolidModel);
+                                    brepModel.MoveLumps(importer.SolidModel.Clone());
                                     colour = importer.ModelColour;
                                 }
                             }
@@ -863,7 +862,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                                     {
                                         brepModel = new BrepSolid();
                                     }
-                                    brepModel.MoveLumps(importer.SolidModel);
+                                    brepModel.MoveLumps(importer.SolidModel.Clone());
                                     colour = importer.ModelColour;
                                 }
                             }
@@ -995,7 +994,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                                     {
                                         brepModel = new BrepSolid();
                                     }
-                                    brepModel.MoveLumps(importer.SolidModel);
+                                    brepModel.MoveLumps(importer.SolidModel.Clone());
                                     if (brepModel != null)
                                     {
                                         boltslist[graitecbolt.BoltSet] = new BoltDetails(transform, brepModel, importer.ModelColour);
