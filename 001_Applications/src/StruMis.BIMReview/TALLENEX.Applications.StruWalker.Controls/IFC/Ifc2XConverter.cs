@@ -445,7 +445,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 						case IfcUnitEnum.FREQUENCYUNIT:
 							break;
 						default:
-							throw new NotImplementedException();
+							break;
 					}
 				}
 				else if (unit is IfcDerivedUnit)
@@ -454,7 +454,6 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 				}
 				else
 				{
-					throw new NotImplementedException();
 				}
 			}
 		}
@@ -606,7 +605,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                         throw new NotImplementedException();
                     }
                 }
-                else if ((siUnit.UnitType == IfcUnitEnum.LUMINOUSINTENSITYUNIT) && (siUnit.Name == IfcSIUnitName.LUMEN))
+                else if ((siUnit.UnitType == IfcUnitEnum.LUMINOUSINTENSITYUNIT) && (siUnit.Name == IfcSIUnitName.CANDELA))
                 {
                     factor = 1;
                     if (siUnit.Prefix.HasValue)
@@ -624,7 +623,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                 }
 			    else
 				{
-					throw new NotImplementedException();
+					factor = 1;
 				}
 			}
 			else if (unit is IfcConversionBasedUnit)
@@ -935,10 +934,11 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                     coordSys.Origin = ConvertCartesianPoint3(a2p3.Location);
                 }
 
-                if (a2p3.Axis != null && a2p3.RefDirection != null)
+                if (a2p3.Axis != null)
                 {
                     coordSys.AxisZ = ConvertDirection(a2p3.Axis);
-                    coordSys.AxisX = ConvertDirection(a2p3.RefDirection);
+                    if (a2p3.RefDirection != null) coordSys.AxisX = ConvertDirection(a2p3.RefDirection);
+                    else coordSys.AxisX = (coordSys.AxisZ * Vector3.XAxis).LengthSquared() > 0.0 ? Vector3.XAxis : Vector3.YAxis;
 
                     coordSys.AxisY = (coordSys.AxisZ * coordSys.AxisX).GetNormalizedCopy();
                     coordSys.AxisX = (coordSys.AxisY * coordSys.AxisZ).GetNormalizedCopy();
