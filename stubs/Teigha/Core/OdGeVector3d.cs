@@ -25,6 +25,12 @@ namespace Teigha.Core
         /// <summary>Gets or sets the Z coordinate.</summary>
         public double z { get; set; }
 
+        /// <summary>Gets the length.</summary>
+        public double length()
+        {
+            return System.Math.Sqrt(x * x + y * y + z * z);
+        }
+
         internal OdGeVector3d Cross(OdGeVector3d other)
         {
             return new OdGeVector3d(y * other.z - z * other.y, z * other.x - x * other.z, x * other.y - y * other.x);

@@ -1,5 +1,6 @@
 // Stands in for ODA Teigha's OdDbMText (DXF MTEXT). Without fonts the actual size is the one the file records (groups 42, 43), else
 // the reference width (41) or a cell of the text height per character, and the text height per line.
+using System.Text;
 using Teigha.Core;
 
 namespace Teigha.TD
@@ -36,6 +37,53 @@ namespace Teigha.TD
         public string contents()
         {
             return mContents;
+        }
+
+        /// <summary>Gets the text without its format codes: groups, fonts, heights, colours and the like go, escaped characters
+        /// and stacked text stay, and a paragraph break stays \P.</summary>
+        public string text()
+        {
+            StringBuilder plain = new StringBuilder();
+            for (int i = 0; i < mContents.Length; i++)
+            {
+                char c = mContents[i];
+                if (c != '\\' || i + 1 == mContents.Length)
+                {
+                    if (c != '{' && c != '}')
+                    {
+                        plain.Append(c);
+                    }
+
+                    continue;
+                }
+
+                char code = mContents[++i];
+                int end = mContents.IndexOf(';', i);
+                if (code == 'P')
+                {
+                    plain.Append("\\P");
+                }
+                else if (code == '~')
+                {
+                    plain.Append(' ');
+                }
+                else if ("ACcFfHQTWpS".IndexOf(code) >= 0)
+                {
+                    end = end < 0 ? mContents.Length : end;
+                    if (code == 'S')
+                    {
+                        plain.Append(mContents.Substring(i + 1, end - i - 1).Replace('^', '/').Replace('#', '/'));
+                    }
+
+                    i = end;
+                }
+                else if ("LlOoKk".IndexOf(code) < 0)
+                {
+                    plain.Append(code);
+                }
+            }
+
+            return plain.ToString();
         }
 
         /// <summary>Gets the width the text takes.</summary>

@@ -404,8 +404,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
 
         void ProcessMText(OdDbMText text, Matrix4 parentTransform)
         {
-            string[] contentParts = text.contents().ToString().Split(';');
-            string content = contentParts.Length > 1 ? contentParts[1] : text.contents().ToString();
+            string content = text.text().ToString();
             content = content.Replace("\\P", "\n");
 
             FacetedSolid textSolid = FontManager.CreateVectorTextSolidWithinBounds(content, new TALLENEX.Shared.Geometry.Vector2(text.actualWidth(), text.actualHeight()));
@@ -507,7 +506,8 @@ namespace TALLENEX.Applications.StruWalker.Controls
 
             var origin = matrix.getCsOrigin();
             var translation = new Vector3(origin.x, origin.y, origin.z);
-            return (Matrix4)new CoordinateSystem(normalizedX, normalizedY, normalizedZ, translation);
+            return (Matrix4)new CoordinateSystem(normalizedX, normalizedY, normalizedZ, translation) *
+                Matrix4.ComposeMatrix(Matrix4.Identity.Matrix3, new Vector3(xAxis.length(), yAxis.length(), zAxis.length()), new Vector3(0.0, 0.0, 0.0));
         }
 
         void ProcessLine(OdDbLine line, Matrix4 parentTransform)        
@@ -662,14 +662,14 @@ namespace TALLENEX.Applications.StruWalker.Controls
                 }
             }
 
-            if (!curve.isClosed() && (curve is OdDbEllipse))
+            if (curve.isClosed() || (curve is OdDbEllipse))
             {
                 minParam = param;
                 curve.getEndParam(out maxParam);
             }
 
             int sweep = 15;
-            for (double t = 0.0; t < 2.0 * Math.PI; t += sweep * (Math.PI / 180.0))
+            for (double t = minParam; t < maxParam; t += sweep * (Math.PI / 180.0))
             {
                 OdGePoint3d point = new OdGePoint3d();
                 if (curve.getPointAtParam(t, point) == OdResult.eOk)
