@@ -60,6 +60,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
             mModelElementStats.Clear();
             mNumEmptyGroups = 0;
             mTotalElements = 0;
+            mModel = null;
 
             if (!msEnabled)
             {
@@ -138,7 +139,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
             Debug.WriteLine("* Found: " + mNumEmptyGroups + " Empty groups!");
             Debug.WriteLine("*-------------------------------");
             Debug.WriteLine("* [Output]");
-            Debug.WriteLine("* NumEntities: " + mModel.Entities.Count);
+            Debug.WriteLine("* NumEntities: " + (mModel != null ? mModel.Entities.Count : 0));
             Debug.WriteLine("********************************");
             return mModel;
         }
@@ -731,7 +732,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                 if (endOfFace)
                 {
                     obj_faceLines.Add(faces);
-                    if (!negativeFaceLines)
+                    if (!negativeFaceLines && faces.Count > 0)
                         faceLines.Add(faces[0]);
                     faces = new List<int>();
                 }
@@ -764,9 +765,10 @@ namespace TALLENEX.Applications.StruWalker.Controls
             IEnumerable<Bentley.GeometryNET.Common.IPrimitiveCurve> exteriorCurves = exteriorLoopIModel.Curves();
 
             List<TALLENEX.Shared.Geometry.SolidModel.Loop> loops = new List<TALLENEX.Shared.Geometry.SolidModel.Loop>();
+            List<Vector3> exteriorVerts = iModelCurveToVertexList(exteriorLoopIModel, false);
             {
                 // Exterior
-                List<TALLENEX.Shared.Geometry.Vector3> vertList = iModelCurveToVertexList(exteriorLoopIModel, false);
+                List<TALLENEX.Shared.Geometry.Vector3> vertList = exteriorVerts;
                 if (vertList.Count != 0)
                 {
                     TALLENEX.Shared.Geometry.SolidModel.Loop loop;
@@ -793,10 +795,18 @@ namespace TALLENEX.Applications.StruWalker.Controls
 
             // Make Face
             Surface surface = null;
-            surface = new TALLENEX.Shared.Geometry.SolidModel.Plane(Vector3.Zero, Vector3.ZAxis);
+            surface = new TALLENEX.Shared.Geometry.SolidModel.Plane(exteriorVerts.Count != 0 ? exteriorVerts[0] : Vector3.Zero, PolygonNormal(exteriorVerts));
 
             Face newFace = new Face(surface, loops.ToArray());
             AddToBrepSolid(newFace);
+        }
+
+        private Vector3 PolygonNormal(List<Vector3> verts)
+        {
+            Vector3 normal = Vector3.Zero;
+            for (int i = 0; i < verts.Count; ++i)
+                normal = normal + verts[i] * verts[(i + 1) % verts.Count];
+            return normal.Length() > 0 ? normal.GetNormalizedCopy() : Vector3.ZAxis;
         }
 
         void ProcessCircularCylinder(Bentley.GeometryNET.Common.CircularCylinder iModelGeometry)
@@ -1322,9 +1332,11 @@ namespace TALLENEX.Applications.StruWalker.Controls
             {
                 double step = 1.0 / (mNumSubDivisionsInApproximatedShapes - 1.0);
                 int numSteps = mNumSubDivisionsInApproximatedShapes;
+                Vector3 railStart = iModelCurveEvaluatePosition(railCurve, 0);
                 for (double i = 0; i <= 1; i += step)
                 {
                     Vector3 curAxis = iModelCurveEvaluateTangent(railCurve, i);
+                    Vector3 railOffset = iModelCurveEvaluatePosition(railCurve, i) - railStart;
 
                     double angle = 0;
 
@@ -1342,7 +1354,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
 
                     for (int j = 0; j < baseVerts.Count; ++j)
                     {
-                        Vector3 v =  m3 * baseCurve_relative[j] + diff;
+                        Vector3 v =  m3 * baseCurve_relative[j] + diff + railOffset;
                         vertices.Add(v);
                     }
                 }
