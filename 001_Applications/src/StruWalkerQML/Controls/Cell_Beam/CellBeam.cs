@@ -45,6 +45,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Cell_Beam
 				{
 					var dstvMainPartData = DstvDataExtensions.GetDstvData(camFileName);
 
+					if (dstvMainPartData == null) return;
 					RemoveCutOutsAtEndsOfBeam(dstvMainPartData, cellProperties, beamProperties);
 					if (assembly != null)
 					{
@@ -265,9 +266,9 @@ namespace TALLENEX.Applications.StruWalker.Controls.Cell_Beam
 			{
 				var distanceToCell = (currentLongCell - cellProperties.distanceToFirstCell);
 				var testAnswer = distanceToCell/cellProperties.pitch;
-				if (testAnswer%1 < 0.001)
+				if (Math.Abs(testAnswer - Math.Round(testAnswer)) < 0.001)
 				{
-					result.Add((int) (testAnswer));
+					result.Add((int) Math.Round(testAnswer));
 				}
 			}
 			return result;
@@ -360,6 +361,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.Cell_Beam
 					matchingPointIndexes.Add(currentIndexValue);
 				}
 				matchingPointIndexes.Sort();
+				if (matchingPointIndexes.Count < 2) return;
 				int numberPointsBetween;
 				numberPointsBetween = matchingPointIndexes[1] - matchingPointIndexes[0] - 1;
 				webContour.ContourPoints[matchingPointIndexes[0]].Radius = 0;
