@@ -46,6 +46,13 @@ namespace TALLENEX.Applications.StruWalker.Controls.Cell_Beam
 
 			var testCells = ExtractCells(webInternalCircles, cellProps.cellRadius);
 			testCells = testCells.OrderBy(x => x.Centre.X).ToList();
+			if (testCells.Count < 2)
+			{
+				cellProps.distanceToFirstCell = 0;
+				cellProps.pitch = 0;
+				cellProps.offset = 0;
+				return false;
+			}
 			cellProps.distanceToFirstCell = testCells[0].Centre.X;
 			cellProps.pitch = testCells[1].Centre.X - testCells[0].Centre.X;
 			for (int i = 2; i < testCells.Count; i++)
@@ -87,6 +94,13 @@ namespace TALLENEX.Applications.StruWalker.Controls.Cell_Beam
 			{
 				if (testCells[i].Centre.X - testCells[i - 1].Centre.X < pitch)
 					pitch = testCells[i].Centre.X - testCells[i - 1].Centre.X;
+			}
+			if (testCells.Count == 0)
+			{
+				cellProps.distanceToFirstCell = 0;
+				cellProps.pitch = pitch;
+				cellProps.offset = 0;
+				return false;
 			}
 			cellProps.distanceToFirstCell = testCells[0].Centre.X;
 			cellProps.pitch = pitch;
