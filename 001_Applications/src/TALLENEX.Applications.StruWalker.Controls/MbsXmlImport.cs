@@ -1180,8 +1180,8 @@ namespace TALLENEX.Applications.StruWalker.Controls
                         cutterPoints.Add(new TALLENEX.Shared.Geometry.Vector2(maxX + 0.0001, top + 0.0001));
                         cutterPoints.Add(new TALLENEX.Shared.Geometry.Vector2(minX - 0.0001, top + 0.0001));
                         var cutterLoop = Loop2.From2DPositions(true, cutterPoints.ToArray());
-                        Loop2[] remainingLoops = null;
-                        var result = Boolean2.Subtract(profileLoop, cutterLoop, ref remainingLoops);
+                        Loop2[] remainingLoops = new Loop2[] { profileLoop };
+                        var result = (segment.ProfileStart != 0 && segment.ProfileEnd != 0) ? Boolean2.Result.Ok : Boolean2.Subtract(profileLoop, cutterLoop, ref remainingLoops);
 
                         var keepPoints = new List<TALLENEX.Shared.Geometry.Vector2>();
                         bottom = segment.ProfileEnd == 0 ? minY : minY + (maxY - minY - segment.ProfileEnd);
@@ -1386,6 +1386,8 @@ namespace TALLENEX.Applications.StruWalker.Controls
                                     cutSolids.Add(tools);
                                 }
                             }
+                            var tempSolid = Applications.Cam._3DTools.BREP_Boolean_Subtract.PerformBREPSubtraction(sweptSolid, cutSolids);
+                            sweptSolid = tempSolid;
                         }
                         catch (Exception)
                         {
@@ -1409,7 +1411,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
             Vector3 extrudeNormal = extrusionVector.GetNormalizedCopy();
             double angle = Math.Acos(parentNormal % extrudeNormal);
 
-            if (angle >= 0)
+            if (angle < Math.PI / 2)
             {
                 slabFace.Surface.Reverse();
             }
