@@ -379,7 +379,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                     }
                 }
 
-                ProcessMembers(dataTransferElement.Descendants(XName.Get("Member")));
+                ProcessMembers(dataTransferElement.Descendants(XName.Get("Member")).Where(m => !m.Ancestors(XName.Get("GroupMember")).Any()));
 
                 ProcessGroupMembers(dataTransferElement.Descendants(XName.Get("GroupMember")));
 
