@@ -182,6 +182,11 @@ namespace TALLENEX.Applications.StruWalker.Controls
                     ReadIFCFile(ifcFilePath);
                 }
 
+                if (mIfcModel == null)
+                {
+                    return null;
+                }
+
                 mIfcModel.Source = StruWalkerModel.ModelSource.BOCAD;
                 mIfcModel.Name = projectName;
 
@@ -265,7 +270,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
 
         private void ProcessUnit(XElement unitsElement)
         {
-            XElement lengthUnitsElement = unitsElement.Element(LengthAttributeKey);
+            XElement lengthUnitsElement = unitsElement != null ? unitsElement.Element(LengthAttributeKey) : null;
             string strLengthUnits = lengthUnitsElement != null ? lengthUnitsElement.Value : string.Empty;
             switch (strLengthUnits)
             {
@@ -357,7 +362,10 @@ namespace TALLENEX.Applications.StruWalker.Controls
                     var currGuidElement = currPartInstanceElement.Element(GUIDAttributeKey);
                     string currGuidId = currGuidElement != null ? currGuidElement.Value : string.Empty;                                        
                     entity.SetAttribute<string>(GUIDAttributeKey, currGuidId);
-                    mIdEntityMap.Add(currGuidId, entity);
+                    if (!mIdEntityMap.ContainsKey(currGuidId))
+                    {
+                        mIdEntityMap.Add(currGuidId, entity);
+                    }
 
 
                     var currPhaseElement = currPartInstanceElement.Element("Phase");
@@ -587,7 +595,10 @@ namespace TALLENEX.Applications.StruWalker.Controls
                     var currGuidIDElement = currBoltInstanceElement.Element(GUIDAttributeKey);
                     var currGuidequalid = currGuidIDElement != null ? currGuidIDElement.Value : string.Empty;
                     boltEntity.SetAttribute<string>(GUIDAttributeKey, currGuidequalid);
-                    mIdEntityMap.Add(currGuidequalid, boltEntity);
+                    if (!mIdEntityMap.ContainsKey(currGuidequalid))
+                    {
+                        mIdEntityMap.Add(currGuidequalid, boltEntity);
+                    }
 
                     XElement nameElement = currBoltInstanceElement.Element(NameAttributeKey);
                     string name = nameElement != null ? nameElement.Value : string.Empty;
@@ -615,7 +626,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
 
                     List<Entity> childEntities = new List<Entity>();
 
-                    if (currPartgeomArray.Capacity > 0)
+                    if (currPartgeomArray.Count > 0)
                     {
                         for (int i = 0; i < componentElements.Count; i++)
                         {
