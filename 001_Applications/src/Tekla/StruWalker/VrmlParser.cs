@@ -626,7 +626,9 @@ namespace TALLENEX.Applications.StruWalker.Controls
         {
             //SFInt32 ⇒ DIGIT+ | ( ‘0x’ HEXDIGIT HEXDIGIT? ) 
             string word = PeekNextWord();
-            if (Int32.TryParse(word, out result))
+            if (Int32.TryParse(word, out result) ||
+                (word.StartsWith("0x", StringComparison.OrdinalIgnoreCase) &&
+                 Int32.TryParse(word.Substring(2), NumberStyles.AllowHexSpecifier, NumberFormatInfo.InvariantInfo, out result)))
             {
                 ExtractSubstring(word.Length);
                 return true;
