@@ -128,10 +128,9 @@ public class ShapeJig
                 Acad.get_ActiveEditor().Regen();
                 assemblyZ.get_RecordGraphicsModel(true, 128);
 
-                if (File.Exists(filepath))
-                    assemblyZ.SaveWithWMF(filepath, true);
-                else
-                    File.Create(filepath);
+                if (!File.Exists(filepath))
+                    File.Create(filepath).Dispose();
+                assemblyZ.SaveWithWMF(filepath, true);
             }
         }
         catch (System.Runtime.InteropServices.COMException ex)
