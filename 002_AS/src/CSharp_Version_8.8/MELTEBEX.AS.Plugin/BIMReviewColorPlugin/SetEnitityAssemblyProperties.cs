@@ -169,7 +169,7 @@ namespace MELTEBEX.AS.Plugin
             createAttribute(assembly, kDrawnByAttribute, asEntity.DrawnBy == null ? string.Empty : asEntity.DrawnBy);
             createAttribute(assembly, kRevisionAttribute, asEntity.Revision == null ? string.Empty : asEntity.Revision);
             createAttribute(assembly, kRevisionDateAttribute, asEntity.RevisionDate == null ? string.Empty : asEntity.RevisionDate);
-            createAttribute(assembly, kLengthAttribute, asEntity.Length.Millimeters.ToString());
+            createAttribute(assembly, kLengthAttribute, asEntity.Length.Millimeters.ToString(CultureInfo.InvariantCulture));
             createAttribute(assembly, kSectionSizeAttribute, asEntity.SectionSize == null ? string.Empty : asEntity.SectionSize);
             createAttribute(assembly, kSectionTypeAttribute, asEntity.SectionType == null ? string.Empty : asEntity.SectionType);
             createAttribute(assembly, kProfileAttribute, asEntity.Profile == null ? string.Empty : asEntity.Profile);
