@@ -210,6 +210,9 @@ namespace MELTEBEX.AS.Plugin
             try
             {
                 bool errorCheck = false;
+                assemblies.Clear();
+                mProcessedObjectIds.Clear();
+                DocumentManager.LockCurrentDocument();
                 using (Transaction transaction = TransactionManager.StartTransaction())
                 {
                     XmlDocument newDoc = new();
