@@ -16,7 +16,13 @@ namespace TALLENEX.Shared.Utility {
     }
 
     public string Format( string fmt, object arg, IFormatProvider formatProvider ) {
-      return ((NthPower)arg).ToString( fmt, null );
+      if( arg is NthPower ) {
+        return ((NthPower)arg).ToString( fmt, null );
+      }
+      if( arg is IFormattable ) {
+        return ((IFormattable)arg).ToString( fmt, System.Globalization.CultureInfo.CurrentCulture );
+      }
+      return arg != null ? arg.ToString() : String.Empty;
     }
   }
 }
