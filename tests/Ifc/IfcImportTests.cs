@@ -146,6 +146,26 @@ namespace TALLENEX.Tests.Ifc
             File.Delete(path);
         }
 
+        [Fact]
+        public void AProjectThatAlsoNamesUnitsOfLuminousIntensityAndEnergyImportsWholeInEachSchema()
+        {
+            foreach (string file in new[] { "frame.ifc", "frame4.ifc", "frame_2x.ifc", "portal_ifc2x2.ifc" })
+            {
+                System.Text.Encoding latin1 = System.Text.Encoding.GetEncoding(28591);
+                string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ifc");
+                File.WriteAllText(path, File.ReadAllText(Path.Combine(DataFolder, file), latin1)
+                    .Replace("DATA;", "DATA;\n#9001=IFCSIUNIT(*,.LUMINOUSINTENSITYUNIT.,$,.CANDELA.);\n#9002=IFCSIUNIT(*,.ENERGYUNIT.,$,.JOULE.);")
+                    .Replace("IFCUNITASSIGNMENT((", "IFCUNITASSIGNMENT((#9001,#9002,"), latin1);
+
+                ImportResult result = Program.Import(path, false, false, false);
+
+                Assert.Null(result.ErrorMessage);
+                Assert.Equal(Program.Import(Path.Combine(DataFolder, file), false, false, false).Document.Models[0].Entities.Count,
+                             Assert.Single(result.Document.Models).Entities.Count);
+                File.Delete(path);
+            }
+        }
+
         private static object Attribute(AbstractModelObject modelObject, string name)
         {
             return modelObject.Attributes.Single(x => x.Key.Name == name).Value;
