@@ -23,10 +23,14 @@ namespace TALLENEX.Tests.Graitec
             Directory.CreateDirectory(folder);
             string package = Path.Combine(folder, "model.gtc");
             string[] names = { "beam", "plate", "bolt", "prep" };
-            new GTCToGTCX().CreatePackage(Path.Combine(DataFolder, "model.gtcx"), package, new[] { "rIdBeam", "rIdPlate", "rIdBolt", "rIdPrep" },
-                                          names.Select(x => Path.Combine(DataFolder, x + ".sat")).ToArray(), "GTC",
-                                          names.Select(x => @"Refs\" + x + ".sat").ToArray());
-            PutPackageRelationshipsFirst(package);
+            Action<string> createPackage = gtcx =>
+            {
+                new GTCToGTCX().CreatePackage(gtcx, package, new[] { "rIdBeam", "rIdPlate", "rIdBolt", "rIdPrep" },
+                                              names.Select(x => Path.Combine(DataFolder, x + ".sat")).ToArray(), "GTC",
+                                              names.Select(x => @"Refs\" + x + ".sat").ToArray());
+                PutPackageRelationshipsFirst(package);
+            };
+            createPackage(Path.Combine(DataFolder, "model.gtcx"));
 
             ImportResult result = Program.Import(package, false, false, false);
 
@@ -50,6 +54,13 @@ namespace TALLENEX.Tests.Graitec
             Assert.Equal("Approved", Attribute<string>(assembly, "Approval Status"));
             Assert.Equal(new[] { "1", "2", "A" }, model.Grid.Lines.Select(x => x.Name));
             Assert.Equal(new Vector3(-1000, 0, 0), model.Grid.Lines[2].Start);
+
+            // The plate links the beam's geometry file too: each part gets the whole solid.
+            string shared = Path.Combine(folder, "shared.gtcx");
+            File.WriteAllText(shared, File.ReadAllText(Path.Combine(DataFolder, "model.gtcx")).Replace("<Id>rIdPlate</Id>", "<Id>rIdBeam</Id>"));
+            createPackage(shared);
+            StruWalkerModel sharing = Assert.Single(Program.Import(package, false, false, false).Document.Models);
+            Assert.Equal(new[] { 6, 6 }, sharing.Entities.Take(2).Select(x => ((BrepSolid)x.Body.SourceSolid).FaceList.Count()));
             Directory.Delete(folder, true);
         }
 
