@@ -1323,8 +1323,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                             cutSolids.Add(tools);
                         }
                     }
-                    var tempSolid = Applications.Cam._3DTools.BREP_Boolean_Subtract.PerformBREPSubtraction(solid, cutSolids);
-                    solid = tempSolid;
+                    solid = Applications.Cam._3DTools.BREP_Boolean_Subtract.PerformBREPSubtraction(solid, cutSolids);
                 }
 
                 return solid;
@@ -1386,8 +1385,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                                     cutSolids.Add(tools);
                                 }
                             }
-                            var tempSolid = Applications.Cam._3DTools.BREP_Boolean_Subtract.PerformBREPSubtraction(sweptSolid, cutSolids);
-                            sweptSolid = tempSolid;
+                            sweptSolid = Applications.Cam._3DTools.BREP_Boolean_Subtract.PerformBREPSubtraction(sweptSolid, cutSolids);
                         }
                         catch (Exception)
                         {
