@@ -872,7 +872,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 				{
 					cs.AxisZ = ConvertDirection(a23d.Axis);
 					if (a23d.RefDirection != null) cs.AxisX = ConvertDirection(a23d.RefDirection);
-					else cs.AxisX = (cs.AxisZ * Vector3.XAxis).LengthSquared() > 0.0 ? Vector3.XAxis : Vector3.YAxis;
+					else cs.AxisX = DefaultAxisX(cs.AxisZ);
 					cs.AxisY = (cs.AxisZ * cs.AxisX).GetNormalizedCopy();
 					cs.AxisX = (cs.AxisY * cs.AxisZ).GetNormalizedCopy();
 				}

@@ -998,7 +998,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 				{
 					cs.AxisZ = ConvertDirection(a2p3.Axis);
 					if (a2p3.RefDirection != null) cs.AxisX = ConvertDirection(a2p3.RefDirection);
-					else cs.AxisX = (cs.AxisZ * Vector3.XAxis).LengthSquared() > 0.0 ? Vector3.XAxis : Vector3.YAxis;
+					else cs.AxisX = DefaultAxisX(cs.AxisZ);
 					cs.AxisY = (cs.AxisZ * cs.AxisX).GetNormalizedCopy();
 					cs.AxisX = (cs.AxisY * cs.AxisZ).GetNormalizedCopy();
 				}

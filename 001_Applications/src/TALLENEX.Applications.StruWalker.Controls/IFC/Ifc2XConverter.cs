@@ -938,7 +938,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                 {
                     coordSys.AxisZ = ConvertDirection(a2p3.Axis);
                     if (a2p3.RefDirection != null) coordSys.AxisX = ConvertDirection(a2p3.RefDirection);
-                    else coordSys.AxisX = (coordSys.AxisZ * Vector3.XAxis).LengthSquared() > 0.0 ? Vector3.XAxis : Vector3.YAxis;
+                    else coordSys.AxisX = DefaultAxisX(coordSys.AxisZ);
 
                     coordSys.AxisY = (coordSys.AxisZ * coordSys.AxisX).GetNormalizedCopy();
                     coordSys.AxisX = (coordSys.AxisY * coordSys.AxisZ).GetNormalizedCopy();

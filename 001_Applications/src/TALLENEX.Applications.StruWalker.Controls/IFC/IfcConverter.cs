@@ -154,6 +154,18 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
         }
 
         /// <summary>
+        /// Gets the X axis of a placement that gives its Z axis but no reference direction: the global X axis, or the global Y
+        /// axis where the Z axis runs along X (IFC's IfcFirstProjAxis).
+        /// </summary>
+        /// <param name="axisZ">the placement's Z axis</param>
+        protected static TALLENEX.Shared.Geometry.Vector3 DefaultAxisX(TALLENEX.Shared.Geometry.Vector3 axisZ)
+        {
+            return (axisZ * TALLENEX.Shared.Geometry.Vector3.XAxis).LengthSquared() > 0.0
+                ? TALLENEX.Shared.Geometry.Vector3.XAxis
+                : TALLENEX.Shared.Geometry.Vector3.YAxis;
+        }
+
+        /// <summary>
         /// Gets the value a defined type (e.g. IfcLabel, IfcReal, IfcPositiveLengthMeasure) holds, through the defined types it is
         /// built on: a string, double, long or bool.
         /// </summary>
