@@ -452,9 +452,6 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 				{
 					IfcDerivedUnit derivedUnit = unit as IfcDerivedUnit;
 				}
-				else
-				{
-				}
 			}
 		}
 
