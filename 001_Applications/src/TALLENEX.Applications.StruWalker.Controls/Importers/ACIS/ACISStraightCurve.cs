@@ -26,61 +26,43 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
         {
             this.id = data[0].Replace("-", "");
 
-            if (data[3] != null)
+            try
             {
-                try
-                {
-                    this.position.X = double.Parse(data[3], CultureInfo.InvariantCulture);
-                }
-                catch
-                { this.position.X = 0; }
+                this.position.X = double.Parse(data[3], CultureInfo.InvariantCulture);
             }
-            if (data[4] != null)
+            catch
+            { this.position.X = 0; }
+            try
             {
-                try
-                {
-                    this.position.Y = double.Parse(data[4], CultureInfo.InvariantCulture);
-                }
-                catch
-                { this.position.Y = 0; }
+                this.position.Y = double.Parse(data[4], CultureInfo.InvariantCulture);
             }
-            if (data[5] != null)
+            catch
+            { this.position.Y = 0; }
+            try
             {
-                try
-                {
-                    this.position.Z = double.Parse(data[5], CultureInfo.InvariantCulture);
-                }
-                catch
-                { this.position.Z = 0; }
+                this.position.Z = double.Parse(data[5], CultureInfo.InvariantCulture);
             }
+            catch
+            { this.position.Z = 0; }
 
-            if (data[6] != null)
+            try
             {
-                try
-                {
-                    this.direction.X = double.Parse(data[6], CultureInfo.InvariantCulture);
-                }
-                catch
-                { this.direction.X = 0; }
+                this.direction.X = double.Parse(data[6], CultureInfo.InvariantCulture);
             }
-            if (data[7] != null)
+            catch
+            { this.direction.X = 0; }
+            try
             {
-                try
-                {
-                    this.direction.Y = double.Parse(data[7], CultureInfo.InvariantCulture);
-                }
-                catch
-                { this.direction.Y = 0; }
+                this.direction.Y = double.Parse(data[7], CultureInfo.InvariantCulture);
             }
-            if (data[8] != null)
+            catch
+            { this.direction.Y = 0; }
+            try
             {
-                try
-                {
-                    this.direction.Z = double.Parse(data[8], CultureInfo.InvariantCulture);
-                }
-                catch
-                { this.direction.Z = 0; }
+                this.direction.Z = double.Parse(data[8], CultureInfo.InvariantCulture);
             }
+            catch
+            { this.direction.Z = 0; }
         }
         
         
@@ -93,61 +75,43 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers.ACIS
         {
             this.id = id;
 
-            if (data[2] != null)
+            try
             {
-                try
-                {
-                    this.position.X = double.Parse(data[2], CultureInfo.InvariantCulture);
-                }
-                catch
-                { this.position.X = 0; }
+                this.position.X = double.Parse(data[2], CultureInfo.InvariantCulture);
             }
-            if (data[3] != null)
+            catch
+            { this.position.X = 0; }
+            try
             {
-                try
-                {
-                    this.position.Y = double.Parse(data[3], CultureInfo.InvariantCulture);
-                }
-                catch
-                { this.position.Y = 0; }
+                this.position.Y = double.Parse(data[3], CultureInfo.InvariantCulture);
             }
-            if (data[4] != null)
+            catch
+            { this.position.Y = 0; }
+            try
             {
-                try
-                {
-                    this.position.Z = double.Parse(data[4], CultureInfo.InvariantCulture);
-                }
-                catch
-                { this.position.Z = 0; }
+                this.position.Z = double.Parse(data[4], CultureInfo.InvariantCulture);
             }
+            catch
+            { this.position.Z = 0; }
 
-            if (data[5] != null)
+            try
             {
-                try
-                {
-                    this.direction.X = double.Parse(data[5], CultureInfo.InvariantCulture);
-                }
-                catch
-                { this.direction.X = 0; }
+                this.direction.X = double.Parse(data[5], CultureInfo.InvariantCulture);
             }
-            if (data[6] != null)
+            catch
+            { this.direction.X = 0; }
+            try
             {
-                try
-                {
-                    this.direction.Y = double.Parse(data[6], CultureInfo.InvariantCulture);
-                }
-                catch
-                { this.direction.Y = 0; }
+                this.direction.Y = double.Parse(data[6], CultureInfo.InvariantCulture);
             }
-            if (data[7] != null)
+            catch
+            { this.direction.Y = 0; }
+            try
             {
-                try
-                {
-                    this.direction.Z = double.Parse(data[7], CultureInfo.InvariantCulture);
-                }
-                catch
-                { this.direction.Z = 0; }
+                this.direction.Z = double.Parse(data[7], CultureInfo.InvariantCulture);
             }
+            catch
+            { this.direction.Z = 0; }
         }
 
         /// <summary>
