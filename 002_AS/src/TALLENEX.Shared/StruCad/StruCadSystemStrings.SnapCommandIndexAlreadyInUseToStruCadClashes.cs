@@ -1514,7 +1514,7 @@ namespace TALLENEX.Shared.StruCad {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Steep flanked V.
+        ///   Looks up a localized string similar to Steep flanked Bevel.
         /// </summary>
         public static string SteepFlankedBevelGrooveCaption {
             get {
@@ -1523,7 +1523,7 @@ namespace TALLENEX.Shared.StruCad {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Steep flanked Bevel.
+        ///   Looks up a localized string similar to Steep flanked V.
         /// </summary>
         public static string SteepFlankedVGrooveCaption {
             get {
