@@ -53,6 +53,16 @@ namespace TALLENEX.Tests.Units
         }
 
         [Fact]
+        public void UnitFormattersFormatNumbersInTheGivenCultureAndLeaveTextAlone()
+        {
+            foreach (ICustomFormatter formatter in new ICustomFormatter[] { new AreaFormatter(), new LengthFormatter(), new MassFormatter(), new VolumeFormatter() })
+            {
+                Assert.EndsWith(" of P1", string.Format((IFormatProvider)formatter, "{0} of {1}", 1, "P1"));
+                Assert.Contains(",", formatter.Format(null, 1.5, CultureInfo.GetCultureInfo("de-DE")));
+            }
+        }
+
+        [Fact]
         public void NthPowerConvertsByItsPower()
         {
             NthPower value = new NthPower(4, 1e12);
