@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using TALLENEX.Applications.StruWalker;
 using TALLENEX.Applications.StruWalker.Controls;
 using TALLENEX.Shared.Geometry.SolidModel;
@@ -17,8 +18,13 @@ namespace TALLENEX.Tests.StruWalker
         [Fact]
         public void SatFilesImportAsOneClosedColouredSolid()
         {
+            // The tetrahedron again without IDs, each record's ID its place, and a record of a kind not read after the shell
+            string[] lines = File.ReadAllLines(Path.Combine(DataFolder, "tetra.sat"));
+            File.WriteAllLines(Path.Combine(DataFolder, "tetra_noids.sat"), lines.Take(6).Concat(new[] { "-x name_attrib-gen-attrib $-1 $-1 $-1 $0 @4 test #" }).Concat(lines.Skip(6))
+                .Select(line => Regex.Replace(Regex.Replace(line, @"^-\w+ ", ""), @"\$(\d+)", id => "$" + (int.Parse(id.Groups[1].Value) + (int.Parse(id.Groups[1].Value) < 3 ? 0 : 1)))));
             foreach (var expected in new[] { new { File = "box.sat", Faces = 6, Colour = Color.FromArgb(0, 0, 255) },
-                                             new { File = "tetra.sat", Faces = 4, Colour = Color.FromArgb(255, 0, 0) } })
+                                             new { File = "tetra.sat", Faces = 4, Colour = Color.FromArgb(255, 0, 0) },
+                                             new { File = "tetra_noids.sat", Faces = 4, Colour = Color.FromArgb(255, 0, 0) } })
             {
                 ImportResult result = Program.Import(Path.Combine(DataFolder, expected.File), false, false, false);
 

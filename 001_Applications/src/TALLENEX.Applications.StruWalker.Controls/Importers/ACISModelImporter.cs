@@ -209,6 +209,8 @@ namespace TALLENEX.Applications.StruWalker.Controls.Importers
                         }
                         break;
                     default:
+                        // A record of another kind still takes its line number as its ID, so the records after it keep theirs
+                        if (!splitline[0].StartsWith("-") && line.TrimEnd().EndsWith("#")) linenumber++;
                         break;
                 }
             }
