@@ -28,6 +28,7 @@ namespace TALLENEX.Tests.IModel
                 new { Mark = "B1", Length = (double?)300, Colour = Color.Red, Min = new Vector3(100, 0, 0), Max = new Vector3(200, 200, 300) },
                 new { Mark = "C 1", Length = (double?)400, Colour = Color.Blue, Min = new Vector3(950, -50, 0), Max = new Vector3(1050, 50, 400) },
                 new { Mark = "C 1", Length = (double?)400, Colour = Color.Blue, Min = new Vector3(0, 900, -100), Max = new Vector3(200, 1100, 100) },
+                new { Mark = "C 1", Length = (double?)400, Colour = Color.Blue, Min = new Vector3(-50, 1950, 0), Max = new Vector3(50, 2050, 200) },
                 new { Mark = "M1", Length = (double?)null, Colour = Color.White, Min = new Vector3(0, 0, 0), Max = new Vector3(10, 10, 0) },
             };
             Assert.Equal(expected.Length, model.Entities.Count);
@@ -53,7 +54,10 @@ namespace TALLENEX.Tests.IModel
             }
 
             Assert.True(((BrepSolid)model.Entities[0].Body.SourceSolid).IsClosed);
-            Assert.Single(((FacetedSolid)model.Entities[3].Body.SourceSolid).Faces);
+            BrepSolid pointed = (BrepSolid)model.Entities[3].Body.SourceSolid;
+            Assert.True(pointed.IsClosed);
+            Assert.Single(pointed.VertexList, x => (model.Entities[3].EntityTransform * x.Position).Z < 1e-6);
+            Assert.Single(((FacetedSolid)model.Entities[4].Body.SourceSolid).Faces);
         }
     }
 }

@@ -851,6 +851,9 @@ namespace TALLENEX.Applications.StruWalker.Controls
             double length, topRadius, bottomRadius;
             bool capped;
             iModelGeometry.GetCircularCone(out placement, out length, out topRadius, out bottomRadius, out capped);
+            // A cone pointed at the origin is swept from its far end back to the point
+            bool pointed = topRadius == 0;
+            if (pointed) { topRadius = bottomRadius; bottomRadius = 0; }
 
 
 
@@ -865,7 +868,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
             }
             else
             {
-                double tickness = Math.Min(mUncappedSolidThickness, Math.Min(topRadius, bottomRadius) * 0.5);
+                double tickness = Math.Min(mUncappedSolidThickness, (pointed ? topRadius : Math.Min(topRadius, bottomRadius)) * 0.5);
                 TALLENEX.Shared.Geometry.SolidModel.Construct.MakeCircleHollowFace(topRadius, tickness, out face);
 
             }
@@ -876,6 +879,7 @@ namespace TALLENEX.Applications.StruWalker.Controls
                 EndBuildBrepEntity();
 
                 mBrepPlacement = iModelPlacementToMatrix(placement);
+                if (pointed) mBrepPlacement *= Matrix4.RotationAboutAxis(up * (length / 2), Vector3.XAxis, Math.PI);
                 double scale = bottomRadius / topRadius;
                 Vector3 offset = up * length;
                 TALLENEX.Shared.Geometry.SolidModel.Sweep.SweepFaceScaledEnd(face, up * length, scale, out mBuildBrepSolid);

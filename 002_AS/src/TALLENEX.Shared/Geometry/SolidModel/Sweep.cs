@@ -171,15 +171,17 @@ namespace TALLENEX.Shared.Geometry.SolidModel
         /// <summary>
         /// Joins matching points of successive sections (each a list of polygons, turning anticlockwise about the direction of
         /// travel) by planar side faces; caps the first and last sections unless the chain is closed. Coincident points of
-        /// successive sections share a vertex, and faces that collapse are left out.
+        /// successive sections, and successive coincident points of one section (a cone's point), share a vertex, and faces
+        /// that collapse are left out.
         /// </summary>
         private static BrepSolid Loft(List<List<List<Vector3>>> sections, bool closed, Vector3? startNormal, Vector3? endNormal)
         {
             var rings = new List<List<List<Vertex>>>();
             for (int k = 0; k < sections.Count; k++)
             {
-                rings.Add(sections[k].Select((polygon, l) => polygon.Select((point, i) =>
-                    k > 0 && rings[k - 1][l][i].Position == point ? rings[k - 1][l][i] : new Vertex(point)).ToList()).ToList());
+                Vertex last = null;
+                rings.Add(sections[k].Select((polygon, l) => polygon.Select((point, i) => last =
+                    k > 0 && rings[k - 1][l][i].Position == point ? rings[k - 1][l][i] : last != null && last.Position == point ? last : new Vertex(point)).ToList()).ToList());
             }
             var edges = new Dictionary<Tuple<Vertex, Vertex>, Edge>();
             var faces = new List<Face>();
