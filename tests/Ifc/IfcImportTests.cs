@@ -166,6 +166,30 @@ namespace TALLENEX.Tests.Ifc
             }
         }
 
+        [Fact]
+        public void AColumnSweptAlongAPolylineOnAPlaneStandsWhereItsDirectrixAndPositionPutItInEachSchema()
+        {
+            foreach (string file in new[] { "frame.ifc", "frame4.ifc", "portal_ifc2x2.ifc" })
+            {
+                // The column swept up the Z axis, on the XZ plane, and moved 1000 along X by its position
+                System.Text.Encoding latin1 = System.Text.Encoding.GetEncoding(28591);
+                string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ifc");
+                File.WriteAllText(path, File.ReadAllText(Path.Combine(DataFolder, file), latin1).Replace("#41=IFCEXTRUDEDAREASOLID(#40,#23,#21,3000.);",
+                    "#41=IFCSURFACECURVESWEPTAREASOLID(#40,#9004,#9003,0.,1.,#9006);\n#9001=IFCCARTESIANPOINT((0.,0.,3000.));\n#9003=IFCPOLYLINE((#20,#9001));\n" +
+                    "#9002=IFCCARTESIANPOINT((1000.,0.,0.));\n#9004=IFCAXIS2PLACEMENT3D(#9002,$,$);\n#9005=IFCDIRECTION((0.,1.,0.));\n" +
+                    "#9007=IFCAXIS2PLACEMENT3D(#20,#9005,#22);\n#9006=IFCPLANE(#9007);"), latin1);
+
+                ImportResult result = Program.Import(path, false, false, false);
+
+                Assert.Null(result.ErrorMessage);
+                Entity column = Assert.Single(result.Document.Models).Entities.Single(x => (string)Attribute(x, "ElementType") == "IfcColumn");
+                List<Vector3> points = Vertices(column, column.EntityTransform).ToList();
+                Assert.Equal(new[] { 1000.0, 0.0, 0.0, 3000.0 }, new[] { (points.Min(x => x.X) + points.Max(x => x.X)) / 2, (points.Min(x => x.Y) + points.Max(x => x.Y)) / 2,
+                                                                        points.Min(x => x.Z), points.Max(x => x.Z) }.Select(x => Math.Round(x, 6)));
+                File.Delete(path);
+            }
+        }
+
         private static object Attribute(AbstractModelObject modelObject, string name)
         {
             return modelObject.Attributes.Single(x => x.Key.Name == name).Value;

@@ -2198,7 +2198,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                     Vertex prevVertex = null;
                     for (int i = 0; i < points.Length; i++)
                     {
-                        Vector3 newPoint = new Vector3(points[i], 0);
+                        Vector3 newPoint = ConvertCartesianPoint3((scsas.Directrix as IfcPolyline).Points[i]);
                         
                         Vertex newVertex = new Vertex(newPoint);
                         if (prevVertex != null)
@@ -2226,7 +2226,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                     scsas.Directrix.GetType ().Name));
                 }
 
-                brepSolid.TransformLocalToGlobal (cs);
+                brepSolid.TransformLocalToGlobal (ConvertAxis2Placement (scsas.Position));
             }
             else
                 throw new NotImplementedException(string.Format (

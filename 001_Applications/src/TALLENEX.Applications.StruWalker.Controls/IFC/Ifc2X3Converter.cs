@@ -1967,7 +1967,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 					Vertex vtx0 = null;
 					for (int i = 0; i < pta.Length; i++)
 					{
-						Vector3 x = new Vector3(pta[i], 0);
+						Vector3 x = ConvertCartesianPoint3((scsas.Directrix as IfcPolyline).Points[i]);
 						Vertex vtx1 = new Vertex(x);
 						if (vtx0 != null)
 						{
@@ -1991,14 +1991,13 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 					string message = string.Format("Not yet implemented {0} in ConvertSurfaceCurveSweptAreaSolid", scsas.Directrix.GetType().Name);
 					throw new NotImplementedException(message);
 				}
-				brep.TransformLocalToGlobal(cs);
 			}
 			else
 			{
 				string message = string.Format("Not yet implemented {0} in ConvertSurfaceCurveSweptAreaSolid", scsas.ReferenceSurface.GetType().Name);
 				throw new NotImplementedException(message);
 			}
-			return new Tuple<BrepSolid, Matrix4?>(brep, null);
+			return new Tuple<BrepSolid, Matrix4?>(brep, (Matrix4)this.ConvertAxis2Placement(scsas.Position));
 		}
 
 		Tuple<BrepSolid, Matrix4?> ConvertRepresentationItem(IfcRepresentationItem ri)

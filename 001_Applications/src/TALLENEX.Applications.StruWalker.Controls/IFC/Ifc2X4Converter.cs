@@ -1992,7 +1992,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 					TALLENEX.Shared.Geometry.SolidModel.Vertex v0 = null;
 					for (Int32 i = 0; i < pts.Length; ++i)
 					{
-						TALLENEX.Shared.Geometry.Vector3 orig = new TALLENEX.Shared.Geometry.Vector3(pts[i], 0.0);
+						TALLENEX.Shared.Geometry.Vector3 orig = ConvertCartesianPoint3((scsas.Directrix as IfcPolyline).Points[i]);
 						TALLENEX.Shared.Geometry.SolidModel.Vertex v1 = new TALLENEX.Shared.Geometry.SolidModel.Vertex(orig);
 						if (v0 != null)
 						{
@@ -2023,6 +2023,7 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 				String msg = String.Format("Not yet implemented {0} in ConvertSurfaceCurveSweptAreaSolid", scsas.ReferenceSurface.GetType().Name);
 				throw new NotImplementedException(msg);
 			}
+			if (scsas.Position != null) brepSolid.TransformLocalToGlobal(ConvertAxis2Placement(scsas.Position));
 			return brepSolid;
 		}
 
