@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Linq;
 using System.Threading;
 using TALLENEX.Applications.StruWalker;
@@ -51,6 +53,17 @@ namespace TALLENEX.Tests.MBS
             Assert.Equal(91.0, slot.Min(point => point.X), 6);
             Assert.Equal(209.0, slot.Max(point => point.X), 6);
             Assert.Equal(new[] { 6, 6 }, cap.FaceList.Where(face => face.LoopList.Count == 2).Select(face => face.LoopList[0].CoedgeList.Count));
+
+            // Two cut-outs that overlap inside the cap leave one hole of the outline of both, beside the slot.
+            Func<int, string> cut = at => "<Cut><Id>1</Id><Kind>Cut</Kind><NumberOfPoints>4</NumberOfPoints><Points>" + string.Concat(new[] { "0 0", "40 0", "40 40", "0 40" }
+                .Select(point => point.Split(' ').Select(x => int.Parse(x) + at).ToArray())
+                .Select((point, i) => "<Point><Id>" + i + "</Id><X>" + point[0] + "</X><Y>" + point[1] + "</Y><Z>1000</Z></Point>")) + "</Points></Cut>";
+            string overlapping = WriteTemporary(Regex.Replace(File.ReadAllText(Path.Combine(DataFolder, "building.xml")), "<Cuts>\\s*<Cut>.*?</Cuts>",
+                                                              "<Cuts>" + cut(20) + cut(40) + "</Cuts>", RegexOptions.Singleline));
+            BrepSolid cutOut = (BrepSolid)Program.Import(overlapping, false, false, false).Document.Models[0].Entities[1].Body.SourceSolid;
+            Bore(cutOut, 2);
+            Assert.All(cutOut.FaceList.Where(face => face.LoopList.Count > 1), face => Assert.Equal(new[] { 8, 18 }, face.LoopList.Skip(1).Select(loop => loop.CoedgeList.Count).OrderBy(n => n)));
+            File.Delete(overlapping);
 
             Assert.Equal(new[] { "A", "1" }, model.Grid.Lines.Select(line => line.Name));
             Assert.Equal(new Vector3(0, -20, 0), model.Grid.Lines[0].Start);

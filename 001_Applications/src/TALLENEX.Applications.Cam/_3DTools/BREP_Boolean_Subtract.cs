@@ -74,8 +74,23 @@ namespace TALLENEX.Applications.Cam._3DTools
 
         private static BrepSolid Subtract(Face bottom, double height, CoordinateSystem local, List<Loop2> cutters)
         {
-            // The cap's own inner loops are cut again, with the tools' outlines.
+            // The cap's own inner loops are cut again, with the tools' outlines; those that overlap are joined into one first.
             cutters.AddRange(bottom.LoopList.Skip(1).Select(loop => Flat(loop, local)));
+            List<Loop2> joined = new List<Loop2>();
+            foreach (Loop2 cutter in cutters)
+            {
+                Loop2 outline = cutter;
+                Loop2[] shared = null;
+                foreach (Loop2 other in joined.Where(other => Boolean2.Intersect(other, cutter, ref shared) == Boolean2.Result.Ok).ToList())
+                {
+                    Loop2[] union = null;
+                    Boolean2.Union(other, outline, ref union);
+                    outline = union.First(loop => !Points(loop).IsClockwise());
+                    joined.Remove(other);
+                }
+                joined.Add(outline);
+            }
+            cutters = joined;
             List<Loop2> outers = new List<Loop2> { Flat(bottom.LoopList[0], local) };
             List<Loop2> holes = new List<Loop2>();
             foreach (Loop2 cutter in cutters)
