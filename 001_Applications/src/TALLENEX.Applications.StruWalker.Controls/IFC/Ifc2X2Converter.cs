@@ -2193,12 +2193,12 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
                 
                 if (scsas.Directrix is IfcPolyline)
                 {
-                    Vector2[] points = ConvertPolyline( scsas.Directrix as IfcPolyline);
+                    IfcCartesianPoint[] points = (scsas.Directrix as IfcPolyline).Points;
                     ciList = new List<Coedge> ();
                     Vertex prevVertex = null;
                     for (int i = 0; i < points.Length; i++)
                     {
-                        Vector3 newPoint = ConvertCartesianPoint3((scsas.Directrix as IfcPolyline).Points[i]);
+                        Vector3 newPoint = ConvertCartesianPoint3(points[i]);
                         
                         Vertex newVertex = new Vertex(newPoint);
                         if (prevVertex != null)

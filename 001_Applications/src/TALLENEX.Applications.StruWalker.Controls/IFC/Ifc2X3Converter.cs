@@ -1962,12 +1962,12 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 				CoordinateSystem cs = this.ConvertPlaneToCoordinateSystem(scsas.ReferenceSurface as IfcPlane);
 				if (scsas.Directrix is IfcPolyline)
 				{
-					Vector2[] pta = ConvertPolyline(scsas.Directrix as IfcPolyline);
+					IfcCartesianPoint[] pta = (scsas.Directrix as IfcPolyline).Points;
 					coedgeList = new List<Coedge>();
 					Vertex vtx0 = null;
 					for (int i = 0; i < pta.Length; i++)
 					{
-						Vector3 x = ConvertCartesianPoint3((scsas.Directrix as IfcPolyline).Points[i]);
+						Vector3 x = ConvertCartesianPoint3(pta[i]);
 						Vertex vtx1 = new Vertex(x);
 						if (vtx0 != null)
 						{

@@ -1987,12 +1987,12 @@ namespace TALLENEX.Applications.StruWalker.Controls.IFC
 				TALLENEX.Shared.Geometry.CoordinateSystem planeCS = ConvertPlaneToCoordinateSystem(scsas.ReferenceSurface as IfcPlane);
 				if (scsas.Directrix is IfcPolyline)
 				{
-					TALLENEX.Shared.Geometry.Vector2[] pts = ConvertPolyline(scsas.Directrix as IfcPolyline);
+					IfcCartesianPoint[] pts = (scsas.Directrix as IfcPolyline).Points;
 					coedgeArray = new List<TALLENEX.Shared.Geometry.SolidModel.Coedge>();
 					TALLENEX.Shared.Geometry.SolidModel.Vertex v0 = null;
 					for (Int32 i = 0; i < pts.Length; ++i)
 					{
-						TALLENEX.Shared.Geometry.Vector3 orig = ConvertCartesianPoint3((scsas.Directrix as IfcPolyline).Points[i]);
+						TALLENEX.Shared.Geometry.Vector3 orig = ConvertCartesianPoint3(pts[i]);
 						TALLENEX.Shared.Geometry.SolidModel.Vertex v1 = new TALLENEX.Shared.Geometry.SolidModel.Vertex(orig);
 						if (v0 != null)
 						{
