@@ -13,9 +13,7 @@ namespace TALLENEX.Shared.Utility
 
     public string Format(string fmt, object arg, IFormatProvider formatProvider)
     {
-      if (!(arg is IConvertible) || ((IConvertible) arg).GetTypeCode() < TypeCode.SByte || ((IConvertible) arg).GetTypeCode() > TypeCode.Decimal)
-        return arg is IFormattable ? ((IFormattable) arg).ToString(fmt, formatProvider) : (arg != null ? arg.ToString() : string.Empty);
-      return ((global::TALLENEX.Shared.Utility.Mass) Convert.ToDouble(arg)).ToString(fmt, formatProvider);
+      return UnitHelper.Format(fmt, arg, formatProvider, typeof (global::TALLENEX.Shared.Utility.Mass));
     }
   }
 }

@@ -16,10 +16,7 @@ namespace TALLENEX.Shared.Utility {
     }
 
     public string Format( string fmt, object arg, IFormatProvider formatProvider ) {
-      if( !(arg is IConvertible) || ((IConvertible)arg).GetTypeCode() < TypeCode.SByte || ((IConvertible)arg).GetTypeCode() > TypeCode.Decimal ) {
-        return arg is IFormattable ? ((IFormattable)arg).ToString( fmt, formatProvider ) : (arg != null ? arg.ToString() : String.Empty);
-      }
-      return ((Volume)Convert.ToDouble( arg )).ToString( fmt, formatProvider );
+      return UnitHelper.Format( fmt, arg, formatProvider, typeof( Volume ) );
     }
   }
 }
