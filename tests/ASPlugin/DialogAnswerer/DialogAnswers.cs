@@ -39,7 +39,7 @@ namespace TALLENEX.Tests.ASPlugin
 
         private void Answer()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(x => x.Visible && mAnswered.Add(x)).ToList())
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(x => x.Visible && !Listing(x) && mAnswered.Add(x)).ToList())
             {
                 List<Control> controls = Controls(form).ToList();
                 Button button = null;
@@ -63,6 +63,17 @@ namespace TALLENEX.Tests.ASPlugin
 
                 button.PerformClick();
             }
+        }
+
+        /// <summary>
+        /// Tells whether a file dialog still lists its folder: Mono's lists it on a thread of its own, which fails on a dialog
+        /// closed before it ends.
+        /// </summary>
+        private static bool Listing(Form form)
+        {
+            object files = Controls(form).FirstOrDefault(x => x.GetType().Name == "MWFFileView");
+            object folders = files?.GetType().GetField("vfs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(files);
+            return (folders?.GetType().GetField("worker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(folders) as System.Threading.Thread)?.IsAlive == true;
         }
 
         private static IEnumerable<Control> Controls(Control parent)
